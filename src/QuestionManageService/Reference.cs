@@ -1,0 +1,796 @@
+#pragma warning disable 1591
+
+namespace MockExamClient.QuestionManageService {
+    using System;
+    using System.Web.Services;
+    using System.Diagnostics;
+    using System.Web.Services.Protocols;
+    using System.Xml.Serialization;
+    using System.ComponentModel;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34234")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class UnitQuestions {
+        
+        private string idField;
+        
+        private string questionTypeIdField;
+        
+        private string titleField;
+        
+        private string introductionField;
+        
+        private string detailField;
+        
+        private string detailExtendField;
+        
+        private string annotateField;
+        
+        private string descriptionField;
+        
+        private string phoneticSymbolField;
+        
+        private string paraphraseField;
+        
+        private System.DateTime createTimeField;
+        
+        private int createUserIdField;
+        
+        private string gridViewDetailField;
+        
+        private string questionTypeNameField;
+        
+        private string questionCategoryId1Field;
+        
+        private string questionCategoryId2Field;
+        
+        private string createUserNameField;
+        
+        private string createDateTimeStringField;
+        
+        private Answer[] listAnswerField;
+        
+        private UnitQuestionsAccessories[] listUnitQuestionsAccessoriesField;
+        
+        /// <remarks/>
+        public string Id {
+            get {
+                return this.idField;
+            }
+            set {
+                this.idField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string QuestionTypeId {
+            get {
+                return this.questionTypeIdField;
+            }
+            set {
+                this.questionTypeIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string Title {
+            get {
+                return this.titleField;
+            }
+            set {
+                this.titleField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string Introduction {
+            get {
+                return this.introductionField;
+            }
+            set {
+                this.introductionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string Detail {
+            get {
+                return this.detailField;
+            }
+            set {
+                this.detailField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string DetailExtend {
+            get {
+                return this.detailExtendField;
+            }
+            set {
+                this.detailExtendField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string Annotate {
+            get {
+                return this.annotateField;
+            }
+            set {
+                this.annotateField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string Description {
+            get {
+                return this.descriptionField;
+            }
+            set {
+                this.descriptionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string PhoneticSymbol {
+            get {
+                return this.phoneticSymbolField;
+            }
+            set {
+                this.phoneticSymbolField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string Paraphrase {
+            get {
+                return this.paraphraseField;
+            }
+            set {
+                this.paraphraseField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public System.DateTime CreateTime {
+            get {
+                return this.createTimeField;
+            }
+            set {
+                this.createTimeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int CreateUserId {
+            get {
+                return this.createUserIdField;
+            }
+            set {
+                this.createUserIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string GridViewDetail {
+            get {
+                return this.gridViewDetailField;
+            }
+            set {
+                this.gridViewDetailField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string QuestionTypeName {
+            get {
+                return this.questionTypeNameField;
+            }
+            set {
+                this.questionTypeNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string QuestionCategoryId1 {
+            get {
+                return this.questionCategoryId1Field;
+            }
+            set {
+                this.questionCategoryId1Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string QuestionCategoryId2 {
+            get {
+                return this.questionCategoryId2Field;
+            }
+            set {
+                this.questionCategoryId2Field = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string CreateUserName {
+            get {
+                return this.createUserNameField;
+            }
+            set {
+                this.createUserNameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string CreateDateTimeString {
+            get {
+                return this.createDateTimeStringField;
+            }
+            set {
+                this.createDateTimeStringField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public Answer[] ListAnswer {
+            get {
+                return this.listAnswerField;
+            }
+            set {
+                this.listAnswerField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public UnitQuestionsAccessories[] ListUnitQuestionsAccessories {
+            get {
+                return this.listUnitQuestionsAccessoriesField;
+            }
+            set {
+                this.listUnitQuestionsAccessoriesField = value;
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34234")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class Answer {
+        
+        private string unitQuestionIdField;
+        
+        private string detailField;
+        
+        private int sequenceField;
+        
+        /// <remarks/>
+        public string UnitQuestionId {
+            get {
+                return this.unitQuestionIdField;
+            }
+            set {
+                this.unitQuestionIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string Detail {
+            get {
+                return this.detailField;
+            }
+            set {
+                this.detailField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int Sequence {
+            get {
+                return this.sequenceField;
+            }
+            set {
+                this.sequenceField = value;
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34234")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class UnitQuestionsAccessories {
+        
+        private string unitQuestionIdField;
+        
+        private string fileIdField;
+        
+        private int sequenceField;
+        
+        private Accessories accessoriesField;
+        
+        private bool isUpdateField;
+        
+        private bool isDeleteField;
+        
+        private bool isAddField;
+        
+        /// <remarks/>
+        public string UnitQuestionId {
+            get {
+                return this.unitQuestionIdField;
+            }
+            set {
+                this.unitQuestionIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string FileId {
+            get {
+                return this.fileIdField;
+            }
+            set {
+                this.fileIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int Sequence {
+            get {
+                return this.sequenceField;
+            }
+            set {
+                this.sequenceField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public Accessories Accessories {
+            get {
+                return this.accessoriesField;
+            }
+            set {
+                this.accessoriesField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool IsUpdate {
+            get {
+                return this.isUpdateField;
+            }
+            set {
+                this.isUpdateField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool IsDelete {
+            get {
+                return this.isDeleteField;
+            }
+            set {
+                this.isDeleteField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool IsAdd {
+            get {
+                return this.isAddField;
+            }
+            set {
+                this.isAddField = value;
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34234")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class QuestionAccessories {
+        
+        private string questionIdField;
+        
+        private string fileIdField;
+        
+        private int sequenceField;
+        
+        private Accessories accessoriesField;
+        
+        private bool isUpdateField;
+        
+        /// <remarks/>
+        public string QuestionId {
+            get {
+                return this.questionIdField;
+            }
+            set {
+                this.questionIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string FileId {
+            get {
+                return this.fileIdField;
+            }
+            set {
+                this.fileIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int Sequence {
+            get {
+                return this.sequenceField;
+            }
+            set {
+                this.sequenceField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public Accessories Accessories {
+            get {
+                return this.accessoriesField;
+            }
+            set {
+                this.accessoriesField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool IsUpdate {
+            get {
+                return this.isUpdateField;
+            }
+            set {
+                this.isUpdateField = value;
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34234")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class Paper {
+        
+        private string idField;
+        
+        private string nameField;
+        
+        private string paperTypeField;
+        
+        private string descriptionField;
+        
+        private string isOpenField;
+        
+        private System.DateTime createTimeField;
+        
+        private int createUserIdField;
+        
+        private int priceField;
+        
+        private int itemIntervalField;
+        
+        private Account createUserField;
+        
+        private PaperItem[] itemListField;
+        
+        private string createDateTimeStringField;
+        
+        private PaperAccessories[] listPaperAccessoriesField;
+        
+        private bool updateModelField;
+        
+        /// <remarks/>
+        public string Id {
+            get {
+                return this.idField;
+            }
+            set {
+                this.idField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string Name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string PaperType {
+            get {
+                return this.paperTypeField;
+            }
+            set {
+                this.paperTypeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string Description {
+            get {
+                return this.descriptionField;
+            }
+            set {
+                this.descriptionField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string IsOpen {
+            get {
+                return this.isOpenField;
+            }
+            set {
+                this.isOpenField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public System.DateTime CreateTime {
+            get {
+                return this.createTimeField;
+            }
+            set {
+                this.createTimeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int CreateUserId {
+            get {
+                return this.createUserIdField;
+            }
+            set {
+                this.createUserIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int Price {
+            get {
+                return this.priceField;
+            }
+            set {
+                this.priceField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int ItemInterval {
+            get {
+                return this.itemIntervalField;
+            }
+            set {
+                this.itemIntervalField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public Account CreateUser {
+            get {
+                return this.createUserField;
+            }
+            set {
+                this.createUserField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public PaperItem[] ItemList {
+            get {
+                return this.itemListField;
+            }
+            set {
+                this.itemListField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string CreateDateTimeString {
+            get {
+                return this.createDateTimeStringField;
+            }
+            set {
+                this.createDateTimeStringField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public PaperAccessories[] ListPaperAccessories {
+            get {
+                return this.listPaperAccessoriesField;
+            }
+            set {
+                this.listPaperAccessoriesField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public bool UpdateModel {
+            get {
+                return this.updateModelField;
+            }
+            set {
+                this.updateModelField = value;
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34234")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class GroupPaper {
+        
+        private string groupIdField;
+        
+        private string paperIdField;
+        
+        private Paper paperField;
+        
+        private string paperAliasField;
+        
+        private int sequenceField;
+        
+        /// <remarks/>
+        public string GroupId {
+            get {
+                return this.groupIdField;
+            }
+            set {
+                this.groupIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string PaperId {
+            get {
+                return this.paperIdField;
+            }
+            set {
+                this.paperIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public Paper Paper {
+            get {
+                return this.paperField;
+            }
+            set {
+                this.paperField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string PaperAlias {
+            get {
+                return this.paperAliasField;
+            }
+            set {
+                this.paperAliasField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public int Sequence {
+            get {
+                return this.sequenceField;
+            }
+            set {
+                this.sequenceField = value;
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.0.30319.34234")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class GroupQuestionSets {
+        
+        private string groupIdField;
+        
+        private Group groupField;
+        
+        private string questionSetsIdField;
+        
+        private QuestionSets questionSetsField;
+        
+        private string questionSetsAliasField;
+        
+        private string sequenceField;
+        
+        /// <remarks/>
+        public string GroupId {
+            get {
+                return this.groupIdField;
+            }
+            set {
+                this.groupIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public Group Group {
+            get {
+                return this.groupField;
+            }
+            set {
+                this.groupField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string QuestionSetsId {
+            get {
+                return this.questionSetsIdField;
+            }
+            set {
+                this.questionSetsIdField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public QuestionSets QuestionSets {
+            get {
+                return this.questionSetsField;
+            }
+            set {
+                this.questionSetsField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string QuestionSetsAlias {
+            get {
+                return this.questionSetsAliasField;
+            }
+            set {
+                this.questionSetsAliasField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string Sequence {
+            get {
+                return this.sequenceField;
+            }
+            set {
+                this.sequenceField = value;
+            }
+        }
+    }
+}
+
+#pragma warning restore 1591

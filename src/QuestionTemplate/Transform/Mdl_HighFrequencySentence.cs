@@ -1,0 +1,10 @@
+namespace MockExamClient.QuestionTemplate.Transform
+{
+    /// <summary>
+    /// Declares no members.
+    /// </summary>
+    public class Mdl_HighFrequencySentence
+    {
+        
+    }
+}

@@ -1,0 +1,577 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Text;
+using System.Xml;
+using MockExamClient.Modules.Common;
+
+namespace MockExamClient.QuestionTemplate.Transform
+{
+    /// <summary>
+    /// XML格式：
+    /// 檢查標題（默認顯示試題XML標題）：
+    /// <?xml version="1.0" encoding="utf-8"?>
+    /// <r af="m"> 
+    ///   <p>
+    ///     <s>
+    ///       what about what John and Merry conversation?
+    ///     </s>
+    ///   </p>
+    ///   <p>
+    ///     <s>
+    ///       not really.just conversation.
+    ///     </s>
+    ///     <s>
+    ///       what a nice jase, i would like to hear again.
+    ///     </s>
+    ///   </p>
+    /// </r>
+    /// 
+    /// PA檢查詞彙（如果解析xml出錯則不顯示詞彙）：
+    /// <?xml version="1.0" encoding="utf-8"?>
+    /// <r>
+    ///   <!--當前單詞語句列表中的位置-->
+    ///   <p>0,1,2</p>
+    ///   <i>
+    ///     <i1>joke</i1>
+    ///     <i2>笑話</i1>
+    ///     <i3>名詞</i3>
+    ///   </i>
+    /// </r>
+    /// last
+    /// <?xml version="1.0" encoding="utf-8"?>
+    /// <r>
+    ///   <!--當前單詞語句列表中的位置-->
+    ///   <p>0,1,2</p>
+    ///   <i>
+    ///     <i1>joke</i1>
+    ///     <i2>笑話</i1>
+    ///   </i>
+    /// </r>
+    /// </summary>
+    public class Mdl_Joke
+    {
+        #region 存儲導入切割信息
+
+        /// <summary>
+        /// 參考的XML文件格式
+        /// 添加一個屬性：af：audio file 如果單音頻af="s"，為多音頻則af="m"
+        /// <?xml version="1.0" encoding="utf-8"?>
+        /// <!--<r>-->
+        ///<r af="m">
+        ///  <p>
+        ///    <s>Hey，Ms. Smart！</s>
+        ///  </p>
+        ///  <p>
+        ///    <s>Ha-ha-ha, I know what you're</s>
+        ///    <s> gonna say.</s>
+        ///    <s>She always criticizes him and</s>  
+        ///    <s> uses words like horrible and disgusting.</s>
+        ///  </p>
+        /// </r>
+        /// 
+        /// 單句測試的XML格式：用tm表示試題模式：
+        /// <?xml version="1.0" encoding="utf-8"?>
+        /// <r af="m" tm="s">
+        ///  <p>
+        ///    <s>Hey，Ms. Smart！</s>
+        ///  </p>
+        ///  <p>
+        ///    <s>Ha-ha-ha, I know what you're</s>
+        ///    <s> gonna say.</s>
+        ///    <s>She always criticizes him and</s>  
+        ///    <s> uses words like horrible and disgusting.</s>
+        ///  </p>
+        /// </r>
+        /// </summary>
+        /// <param name="listString"></param>
+        /// <returns></returns>
+        public static string ListStringToXmlString(List<List<string>> listString, string audioFileType, bool isSentenceTest)
+        {
+            // A null list yields an empty string, not an empty <r/> document, so readers treat it
+            // as "no content".
+            if (listString == null)
+            {
+                return string.Empty;
+            }
+            // The document is built without an XML declaration; InnerXml returns just the <r>
+            // element, which is what the readers below parse.
+            XmlDocument doc = new XmlDocument();
+            XmlElement rootElement = doc.CreateElement("r");
+            //創建屬性
+            rootElement.SetAttribute("af", audioFileType);
+            // tm is always written, "s" for per-sentence and "p" for whole-paragraph, so
+            // GetTestMode on output of this method never returns an empty string.
+            if (isSentenceTest)
+            {
+                rootElement.SetAttribute("tm", "s");
+            }
+            else
+            {
+                rootElement.SetAttribute("tm", "p");
+            }
+
+            // Each inner list becomes one <p> and each string one <s>, in order; an empty inner
+            // list still writes an empty <p>, so the paragraph count survives a round trip.
+            for (int i = 0; i < listString.Count; i++)
+            {
+                XmlElement pElement = doc.CreateElement("p");
+                for (int j = 0; j < listString[i].Count; j++)
+                {
+                    string sentence = listString[i][j];
+                    XmlElement sElement = doc.CreateElement("s");
+                    // InnerText escapes markup characters, so sentences containing < or & are
+                    // stored as text rather than breaking the document.
+                    sElement.InnerText = sentence;
+                    pElement.AppendChild(sElement);
+                }
+                rootElement.AppendChild(pElement);
+            }
+            doc.AppendChild(rootElement);
+            return doc.InnerXml;
+        }
+        #endregion
+
+        #region 存儲提取答案列表信息
+        /// <summary>
+        /// 添加屬性，af：audio file 如果單音頻af="s"（single），為多音頻則af="m"（multi）
+        /// 添加屬性，tm：test mode 全段、單句測試，p（paragraph）、s（sentence）
+        /// </summary>
+        /// <param name="xmlString"></param>
+        /// <returns></returns>
+        public static string GetAudioFileType(string xmlString)
+        {
+            // Null or empty input returns empty, but unparseable input returns the input itself,
+            // so callers cannot tell a bad document from an attribute value by emptiness alone.
+            if (xmlString == null || xmlString == string.Empty)
+            {
+                return string.Empty;
+            }
+            StringBuilder sb = new StringBuilder();
+            XmlDocument doc = new XmlDocument();
+            try
+            {
+                doc.LoadXml(xmlString);
+            }
+            catch (Exception ex)
+            {
+                return xmlString;
+            }
+            // Assumes the root is <r>; any other root name makes root null and the cast below
+            // throws.
+            XmlNode root = doc.SelectSingleNode("r");
+            // GetAttribute returns an empty string when af is absent, as in older documents
+            // written without it.
+            string attValue = (root as XmlElement).GetAttribute("af");
+            return attValue;
+        }
+
+        /// <summary>
+        /// Same contract as GetAudioFileType but for tm: "s" per-sentence, "p" paragraph, empty
+        /// when absent, and the raw input when the XML does not parse.
+        /// </summary>
+        public static string GetTestMode(string xmlString)
+        {
+            if (xmlString == null || xmlString == string.Empty)
+            {
+                return string.Empty;
+            }
+            StringBuilder sb = new StringBuilder();
+            XmlDocument doc = new XmlDocument();
+            try
+            {
+                doc.LoadXml(xmlString);
+            }
+            catch (Exception ex)
+            {
+                return xmlString;
+            }
+            XmlNode root = doc.SelectSingleNode("r");
+            string attValue = (root as XmlElement).GetAttribute("tm");
+            return attValue;
+        }
+
+        /// <summary>
+        /// 提取xml字符串中的答案为字符串
+        /// </summary>
+        /// <param name="xmlString"></param>
+        /// <returns></returns>
+        public static string XmlStringToString(string xmlString)
+        {
+            // Joins every sentence of every paragraph with no separator, so sentence boundaries
+            // are lost; e.g. "Hi." and " Bye." give "Hi. Bye.".
+            if (xmlString == null || xmlString == string.Empty)
+            {
+                return string.Empty;
+            }
+            StringBuilder sb = new StringBuilder();
+            XmlDocument doc = new XmlDocument();
+            try
+            {
+                doc.LoadXml(xmlString);
+            }
+            catch (Exception ex)
+            {
+                // A parse failure returns the raw input, so plain-text answers pass through
+                // unchanged.
+                return xmlString;
+            }
+            XmlNode root = doc.SelectSingleNode("r");
+            // ChildNodes includes comments and whitespace nodes if present, and each is treated as
+            // a paragraph.
+            XmlNodeList pCol = root.ChildNodes;
+            for (int i = 0; i < pCol.Count; i++)
+            {
+                XmlNode pNode = pCol.Item(i);
+                XmlNodeList sCol = pNode.ChildNodes;
+                for (int j = 0; j < sCol.Count; j++)
+                {
+                    XmlNode sNode = sCol.Item(j);
+                    string sentence = sNode.InnerText;
+                    sb.Append(sentence);
+                }
+            }
+            return sb.ToString();
+        }
+        #endregion
+
+        #region 存答案列表、提取答案列表
+        /// <summary>
+        /// 提取xml字符串中的字符列表
+        /// </summary>
+        /// <param name="xmlString"></param>
+        /// <returns></returns>
+        public static List<List<string>> XmlStringToListString(string xmlString)
+        {
+            // Reverse of ListStringToXmlString, but null and empty input and parse failures return
+            // null rather than an empty list.
+            List<List<string>> listStringGrop = new List<List<string>>();
+            if (xmlString == null || xmlString == string.Empty)
+            {
+                return null;
+            }
+            XmlDocument doc = new XmlDocument();
+            try
+            {
+                doc.LoadXml(xmlString);
+            }
+            catch (Exception ex)
+            {
+                return null;
+            }
+            // Any root other than <r> leaves root null and the next line throws.
+            XmlNode root = doc.SelectSingleNode("r");
+            XmlNodeList pCol = root.ChildNodes;
+            for (int i = 0; i < pCol.Count; i++)
+            {
+                List<string> listStringSub = new List<string>();
+                XmlNode pNode = pCol.Item(i);
+                XmlNodeList sCol = pNode.ChildNodes;
+                for (int j = 0; j < sCol.Count; j++)
+                {
+                    XmlNode sNode = sCol.Item(j);
+                    string sentence = sNode.InnerText;
+                    listStringSub.Add(sentence);
+                }
+                listStringGrop.Add(listStringSub);
+            }
+            return listStringGrop;
+        }
+
+        /// <summary>
+        /// 提取xml字符串中的答案列表
+        /// </summary>
+        /// <param name="xmlString"></param>
+        /// <returns></returns>
+        public static List<string> XmlStringToListItem(string xmlString)
+        {
+            // Returns null on null, empty or unparseable input; callers must check before
+            // iterating.
+            List<string> listString = new List<string>();
+            if (xmlString == null || xmlString == string.Empty)
+            {
+                return null;
+            }
+            XmlDocument doc = new XmlDocument();
+            try
+            {
+                doc.LoadXml(xmlString);
+            }
+            catch (Exception ex)
+            {
+                return null;
+            }
+            XmlNode root = doc.SelectSingleNode("r");
+            XmlNodeList pCol = root.ChildNodes;
+
+            // Parses the string a second time to read tm; any value other than "s", including an
+            // absent attribute, falls through to paragraph mode.
+            string testMode =  Mdl_Joke.GetTestMode(xmlString);
+            // Sentence mode: one answer per <s>, flattened across paragraphs; two paragraphs with
+            // 1 and 4 sentences give 5 answers.
+            if (testMode == "s")
+            {
+                for (int i = 0; i < pCol.Count; i++)
+                {
+                    XmlNode pNode = pCol.Item(i);
+                    XmlNodeList sCol = pNode.ChildNodes;
+                    for (int j = 0; j < sCol.Count; j++)
+                    {
+                        XmlNode sNode = sCol.Item(j);
+                        string sentence = sNode.InnerText;
+                        listString.Add(sentence);
+                    }
+                }
+            }
+            else
+            {
+                // Paragraph mode: one answer per <p>, its sentences joined with no separator; the
+                // same input gives 2 answers.
+                for (int i = 0; i < pCol.Count; i++)
+                {
+                    XmlNode pNode = pCol.Item(i);
+                    XmlNodeList sCol = pNode.ChildNodes;
+                    StringBuilder sb = new StringBuilder();
+                    for (int j = 0; j < sCol.Count; j++)
+                    {
+                        XmlNode sNode = sCol.Item(j);
+                        string sentence = sNode.InnerText;
+                        sb.Append(sentence);
+                    }
+                    listString.Add(sb.ToString());
+                }
+            }
+            return listString;
+        }
+        #endregion
+
+        /// <summary>
+        /// 當前模版是否使用多條語句試題
+        /// </summary>
+        /// <returns></returns>
+        public static bool IsMultiItem()
+        {
+            // Always true for this template.
+            return true;
+        }
+
+        #region GetTitle Xml
+        /// <summary>
+        /// title文本轉換為xml格式的文本,title小於三行
+        /// <?xml version="1.0" encoding="utf-8"?>
+        /// <r>
+        ///   <i>title1</i>
+        ///   <i>title2</i>
+        ///   <i>title3</i>
+        /// </r>
+        /// </summary>
+        /// <param name="title"></param>
+        /// <returns></returns>
+        public static string TitleStringToXml(string title)
+        {
+            // Null gives an empty string; an empty title gives an <r/> with no items.
+            if (title == null)
+            {
+                return string.Empty;
+            }
+            XmlDocument doc = new XmlDocument();
+            XmlElement rootNode = doc.CreateElement("r");
+            // Splits only on CRLF and drops empty lines, so blank lines between title lines are
+            // not kept and a lone LF stays inside one line.
+            string[] titleSplit = title.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+            for (int i = 0; i < titleSplit.Length; i++)
+            {
+                string titleSub = titleSplit[i];
+                XmlElement sNode = doc.CreateElement("i");
+                sNode.InnerText = titleSub;
+                rootNode.AppendChild(sNode);
+            }
+            doc.AppendChild(rootNode);
+            return doc.InnerXml;
+        }
+
+        /// <summary>
+        /// xml格式的文本轉換為title文本
+        /// </summary>
+        /// <param name="xmlString"></param>
+        /// <returns></returns>
+        public static string TitleXmlToString(string xmlString)
+        {
+            // Returns null, not an empty string, for null, empty or unparseable input.
+            StringBuilder sb = new StringBuilder();
+            if (xmlString == null || xmlString == string.Empty)
+            {
+                return null;
+            }
+            XmlDocument doc = new XmlDocument();
+            try
+            {
+                doc.LoadXml(xmlString);
+            }
+            catch (Exception ex)
+            {
+                return null;
+            }
+            XmlNode root = doc.SelectSingleNode("r");
+            XmlNodeList itemCol = root.ChildNodes;
+            for (int i = 0; i < itemCol.Count; i++)
+            {
+                XmlNode iNode = itemCol.Item(i);
+                sb.Append(iNode.InnerText);
+                // Lines are rejoined with CRLF and no trailing newline; "a\r\n\r\nb" stored then
+                // read back gives "a\r\nb".
+                if (i < itemCol.Count - 1)
+                {
+                    sb.Append("\r\n");
+                }
+            }
+            return sb.ToString();
+        }
+        #endregion
+
+        #region PA 存取答案
+
+        #region PAList值 存取
+        /// <summary>
+        /// PA檢查詞彙
+        /// dictionary格式：word、paraphrase、view
+        /// </summary>
+        /// <param name="listHt"></param>
+        /// <returns></returns>
+        public static string ParaphraseListHashtableToXml(List<Hashtable> listHt)
+        {
+            // Each Hashtable must hold "word", "paraphrase" and "view"; a missing key makes
+            // ToString throw on null.
+            if (listHt == null)
+            {
+                return string.Empty;
+            }
+            XmlDocument doc = new XmlDocument();
+            XmlElement rootNode = doc.CreateElement("r");
+            for (int i = 0; i < listHt.Count; i++)
+            {
+                XmlElement iNode = doc.CreateElement("i");
+                string word = listHt[i]["word"].ToString();
+                string paraphrase = listHt[i]["paraphrase"].ToString();
+                string view = listHt[i]["view"].ToString();
+                // Element order fixes meaning: i1 word, i2 paraphrase, i3 view; readers index
+                // children by position, not by name.
+                XmlElement i1Node = doc.CreateElement("i1");
+                i1Node.InnerText = word;
+                iNode.AppendChild(i1Node);
+                XmlElement i2Node = doc.CreateElement("i2");
+                i2Node.InnerText = paraphrase;
+                iNode.AppendChild(i2Node);
+                XmlElement i3Node = doc.CreateElement("i3");
+                i3Node.InnerText = view;
+                iNode.AppendChild(i3Node);
+                rootNode.AppendChild(iNode);
+            }
+            doc.AppendChild(rootNode);
+            return doc.InnerXml;
+        }
+
+        /// <summary>
+        /// PA檢查詞彙
+        /// dictionary格式：word、paraphrase、view
+        /// </summary>
+        /// <param name="xmlString"></param>
+        /// <returns></returns>
+        public static List<Hashtable> ParaphraseXmlToListHashtable(string xmlString)
+        {
+            List<Hashtable> listHt = new List<Hashtable>();
+            if (xmlString == null || xmlString == string.Empty)
+            {
+                return null;
+            }
+            XmlDocument doc = new XmlDocument();
+            try
+            {
+                doc.LoadXml(xmlString);
+            }
+            catch (Exception ex)
+            {
+                return null;
+            }
+            // Children of <r> are read as <i> items by position; a non-<i> child such as <p> would
+            // be read as an item too.
+            XmlNode root = doc.SelectSingleNode("r");
+            XmlNodeList iCol = root.ChildNodes;
+            for (int i = 0; i < iCol.Count; i++)
+            {
+                XmlNodeList itemCol = iCol[i].ChildNodes;
+                Hashtable dict = new Hashtable();
+                // Each item needs at least two child nodes or indexing throws.
+                dict.Add("word", itemCol[0].InnerText);
+                dict.Add("paraphrase", itemCol[1].InnerText);
+                // A missing or empty third element makes view fall back to the word, so every
+                // entry has a non-empty view when the word is non-empty.
+                if (itemCol.Count == 3 && !string.IsNullOrEmpty(itemCol[2].InnerText))
+                {
+                    dict.Add("view", itemCol[2].InnerText);
+                }
+                else
+                {
+                    dict.Add("view", itemCol[0].InnerText);
+                }
+                listHt.Add(dict);
+            }
+            return listHt;
+        }
+        #endregion
+
+        #region PAHashtable值 存取
+        /// <summary>
+        /// xml字符串轉換成hashtable，key：word（小寫），value：view + 分隔符 + paraphrase
+        /// </summary>
+        /// <param name="xmlString"></param>
+        /// <returns></returns>
+        public static Hashtable ParaphraseXmlToHashtable(string xmlString)
+        {
+            // Returns null on null, empty or unparseable input, and an empty table only when <r>
+            // has no items.
+            Hashtable listHt = new Hashtable();
+            if (xmlString == null || xmlString == string.Empty)
+            {
+                return null;
+            }
+            XmlDocument doc = new XmlDocument();
+            try
+            {
+                doc.LoadXml(xmlString);
+            }
+            catch (Exception ex)
+            {
+                return null;
+            }
+            XmlNode root = doc.SelectSingleNode("r");
+            XmlNodeList iCol = root.ChildNodes;
+            for (int i = 0; i < iCol.Count; i++)
+            {
+                XmlNodeList itemCol = iCol[i].ChildNodes;
+                string word = itemCol[0].InnerText;
+                string paraphrase = itemCol[1].InnerText;
+                // Value starts as the word and is replaced by the view when i3 exists and is
+                // non-empty.
+                string value = word;//paraphrase => View|Paraphrase
+                if (itemCol.Count == 3 && !string.IsNullOrEmpty(itemCol[2].InnerText))
+                {
+                    value = itemCol[2].InnerText;
+                }
+                // Keys are lower-cased and the first occurrence wins, so "Joke" then "joke" keeps
+                // only the first entry; items with an empty word are skipped.
+                if (itemCol[0].InnerText != string.Empty && !listHt.ContainsKey(itemCol[0].InnerText.ToLower()))
+                {
+                    // Value is view, then CommonService.SplitString, then paraphrase; with a "|"
+                    // separator, word "joke", view "n." and paraphrase "笑話" give key "joke" and
+                    // value "n.|笑話".
+                    listHt.Add(word.ToLower(), value + CommonService.SplitString + paraphrase);
+                }
+            }
+            return listHt;
+        }
+        #endregion
+
+        #endregion
+    }
+}

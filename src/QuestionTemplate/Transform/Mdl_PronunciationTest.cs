@@ -1,0 +1,99 @@
+using System;
+using System.Xml;
+using System.Collections;
+
+namespace MockExamClient.QuestionTemplate.Transform
+{
+    /// <summary>
+    /// 句子发音测试，数据模型类
+    /// </summary>
+    public class Mdl_PronunciationTest
+    {
+        /// <summary>
+        /// 标题内容转换为XML字符串
+        /// </summary>
+        /// <param name="ht">内容集合</param>
+        /// <returns>XML字符串</returns>
+        public static string ContentToXmlString(Hashtable ht)
+        {
+            // Null yields an empty string. Otherwise the table must hold "sentence", "color" and
+            // "indexs" with non-null values, because each is read with ToString.
+            if (ht == null) return string.Empty;
+
+            XmlDocument xml = new XmlDocument();
+            XmlElement root = xml.CreateElement("r");
+
+            XmlElement title = xml.CreateElement("s");
+            // The sentence goes in as element text, so XmlDocument escapes characters such as <
+            // and & on output.
+            title.InnerText = ht["sentence"].ToString();
+            title.SetAttribute("c", ht["color"].ToString());
+            title.SetAttribute("i", ht["indexs"].ToString());
+            root.AppendChild(title);
+
+            xml.AppendChild(root);
+            // InnerXml carries no XML declaration, for example <r><s c="…" i="…">text</s></r>.
+            return xml.InnerXml;
+        }
+
+        /// <summary>
+        /// XML字符串转换为集合
+        /// </summary>
+        /// <param name="xmlString">XML字符串</param>
+        /// <returns>内容集合</returns>
+        public static Hashtable XmlStringToListHashtable(string xmlString)
+        {
+            // Null, empty or unparsable input gives null, never an empty table.
+            if (xmlString == null || xmlString == string.Empty) return null;
+
+            XmlDocument xml = new XmlDocument();
+            try
+            {
+                xml.LoadXml(xmlString);
+            }
+            catch (System.Exception)
+            {
+                return null;
+            }
+
+            XmlNode root = xml.SelectSingleNode("r");
+            XmlNodeList items = root.ChildNodes;
+            // Expects the first child of r to be the s element. Only that child is read and any
+            // later children are ignored.
+            XmlElement node = items.Item(0) as XmlElement;
+            string word = node.InnerText;
+            string color = node.GetAttribute("c");
+            string indexs = node.GetAttribute("i");
+
+            return new Hashtable { { "sentence", word }, { "color", color }, { "indexs", indexs } };
+        }
+        
+        /// <summary>
+        /// XML字符串转换为字符串
+        /// </summary>
+        /// <param name="xmlString">XML字符串</param>
+        /// <returns>字符串</returns>
+        public static string XmlStringToString(string xmlString)
+        {
+            if (xmlString == null || xmlString == string.Empty) return string.Empty;
+
+            XmlDocument xml = new XmlDocument();
+            try
+            {
+                xml.LoadXml(xmlString);
+            }
+            catch (System.Exception)
+            {
+                // Input that is not XML is returned unchanged, so plain text passes straight
+                // through.
+                return xmlString;
+            }
+            XmlNode root = xml.SelectSingleNode("r");
+            XmlNodeList items = root.ChildNodes;
+            XmlElement node = items.Item(0) as XmlElement;
+            string word = node.InnerText;
+
+            return word;
+        }
+    }
+}
