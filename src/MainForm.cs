@@ -14,6 +14,7 @@ using MockExamClient.Modules.Score;
 using MockExamClient.MSQBService;
 using MockExamClient.QuestionManageService;
 using MockExamClient.SystemManageService;
+using TrainingScore = MockExamClient.Modules.Components.TrainingScore;
 
 namespace MockExamClient
 {

@@ -7,8 +7,9 @@ using MockExamClient.Properties;
 using MockExamClient.Utils;
 using AudioLibrary.Gui;
 using AudioLibrary.Wave;
+using NAudio.Wave;
 using AudioLibrary.Wave.Plugin;
-using AudioLibrary.Wave.SampleProviders;
+using NAudio.Wave.SampleProviders;
 using AudioLibrary.Transform.mp3;
 using AudioLibrary.Transform.Lame;
 using AudioLibrary.Transform.mmedia;
@@ -95,7 +96,7 @@ namespace MockExamClient.Modules.Common
         private Action<float> setVolumeDelegate; //设置音量
         private System.Windows.Forms.Timer audioTimer; //音频结束取得定时器
         private IWavePlayer waveOut;   //播放器
-        private IWaveIn waveIn;    //录制设备
+        private AudioLibrary.Wave.IWaveIn waveIn;    //录制设备
         private WaveFileWriter writer; //wav录制文件
         private Mp3Writer mp3Writer;   //录制文件
         /// <summary>
@@ -360,7 +361,7 @@ namespace MockExamClient.Modules.Common
                 return;
             }
 
-            AudioLibrary.Wave.ISampleProvider audioSampleProvider;
+            NAudio.Wave.ISampleProvider audioSampleProvider;
             try
             {
                 audioSampleProvider = this.createInputStream(data, fileExtension);
@@ -399,7 +400,7 @@ namespace MockExamClient.Modules.Common
             {
                 // The previous device was disposed in createWaveOut, so each new device gets
                 // exactly one PlaybackStopped subscription.
-                this.waveOut.PlaybackStopped += new EventHandler<AudioLibrary.Wave.StoppedEventArgs>(waveOut_PlaybackStopped);
+                this.waveOut.PlaybackStopped += new EventHandler<NAudio.Wave.StoppedEventArgs>(waveOut_PlaybackStopped);
             }
             System.Threading.Thread.Sleep(100);
             if (this.waveOut != null)
@@ -484,7 +485,7 @@ namespace MockExamClient.Modules.Common
                 return;
             }
 
-            AudioLibrary.Wave.ISampleProvider audioSampleProvider;
+            NAudio.Wave.ISampleProvider audioSampleProvider;
             try
             {
                 audioSampleProvider = this.createInputStream(filePath);
@@ -519,7 +520,7 @@ namespace MockExamClient.Modules.Common
             this.setVolumeDelegate(1f);
             if (this.waveOut != null)
             {
-                this.waveOut.PlaybackStopped += new EventHandler<AudioLibrary.Wave.StoppedEventArgs>(waveOut_PlaybackStopped);
+                this.waveOut.PlaybackStopped += new EventHandler<NAudio.Wave.StoppedEventArgs>(waveOut_PlaybackStopped);
             }
             System.Threading.Thread.Sleep(100);
             if (this.waveOut != null)
@@ -811,7 +812,7 @@ namespace MockExamClient.Modules.Common
                     this.waveIn = new WaveInEvent();
                     // Capture and the MP3 encoder must use the same format, 22050 Hz, 16-bit,
                     // mono, because the raw capture bytes go straight into mp3Writer.
-                    this.waveIn.WaveFormat = new AudioLibrary.Wave.WaveFormat(22050, 16, 1);
+                    this.waveIn.WaveFormat = new NAudio.Wave.WaveFormat(22050, 16, 1);
                     // At 22050 Hz this is 2205 frames per peak point, which is 100 ms.
                     this.samplesPerNotification = waveIn.WaveFormat.SampleRate / 10; // 100ms
                     this.channels = waveIn.WaveFormat.Channels;
@@ -844,7 +845,7 @@ namespace MockExamClient.Modules.Common
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void waveIn_DataAvailable(object sender, AudioLibrary.Wave.WaveInEventArgs e)
+        private void waveIn_DataAvailable(object sender, NAudio.Wave.WaveInEventArgs e)
         {
             // Buffers are dropped while this flag is false, and that includes writing them to the
             // MP3, not only the drawing.
@@ -859,7 +860,7 @@ namespace MockExamClient.Modules.Common
             if (this.InvokeRequired)
             {
                 //跨线程操作，重现调用
-                this.BeginInvoke(new EventHandler<AudioLibrary.Wave.WaveInEventArgs>(waveIn_DataAvailable), new object[] { sender, e });
+                this.BeginInvoke(new EventHandler<NAudio.Wave.WaveInEventArgs>(waveIn_DataAvailable), new object[] { sender, e });
                 return;
             }
             //生成录制文件
@@ -902,11 +903,11 @@ namespace MockExamClient.Modules.Common
         /// Marshalled to the UI thread like DataAvailable. The writers are closed and the painter
         /// cleared before OnRecordingFinished is raised, and any capture error is shown after it.
         /// </summary>
-        private void waveIn_RecordingStopped(object sender, AudioLibrary.Wave.StoppedEventArgs e)
+        private void waveIn_RecordingStopped(object sender, NAudio.Wave.StoppedEventArgs e)
         {
             if (this.InvokeRequired)
             {
-                this.BeginInvoke(new EventHandler<AudioLibrary.Wave.StoppedEventArgs>(waveIn_RecordingStopped), new object[] { sender, e });
+                this.BeginInvoke(new EventHandler<NAudio.Wave.StoppedEventArgs>(waveIn_RecordingStopped), new object[] { sender, e });
                 return;
             }
 

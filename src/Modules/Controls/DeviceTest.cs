@@ -110,7 +110,7 @@ namespace MockExamClient.Modules.Controls
         }
         private void funcBar_OnPlayingPreStart(AudioTypes audioType)
         {
-            if (audioType == AudioTypes.RecordedAudio)
+            if (audioType == AudioTypes.Recording)
             {
                 funcBar.StartPlaying(testAudioTemp, audioType);
                 funcBar.SetButtonEnabled(ControlBarTypes.Playsource, false);
@@ -125,7 +125,7 @@ namespace MockExamClient.Modules.Controls
         }
         private void funcBar_OnPlayingFinished(AudioTypes audioType)
         {
-            if (audioType == AudioTypes.RecordedAudio)
+            if (audioType == AudioTypes.Recording)
             {
                 funcBar.SetButtonEnabled(ControlBarTypes.Playsource, true);
             }

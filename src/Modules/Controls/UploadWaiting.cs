@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 using MockExamClient.SystemManageService;
 using MockExamClient.QuestionManageService;

@@ -1,0 +1,10 @@
+using System;
+using System.Windows.Forms;
+
+namespace MockExamClient
+{
+    public class WelcomeForm : Form
+    {
+        public void CustomClose() { throw new NotImplementedException("WelcomeForm not written yet"); }
+    }
+}
