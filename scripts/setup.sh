@@ -20,7 +20,7 @@ dotnet build stubs/Server/Server.csproj -nologo -v q
 
 SERVER_PID=""
 start_server() {
-    dotnet stubs/Server/bin/Debug/net10.0/MockExamServer.dll > "${TMPDIR:-/tmp}/mockexam-server.log" 2>&1 &
+    Logging__LogLevel__Default=Warning dotnet stubs/Server/bin/Debug/net10.0/MockExamServer.dll > "${TMPDIR:-/tmp}/mockexam-server.log" 2>&1 &
     SERVER_PID=$!
     for _ in $(seq 1 60); do
         if (exec 3<>/dev/tcp/127.0.0.1/8095) 2>/dev/null; then return 0; fi
