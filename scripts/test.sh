@@ -5,9 +5,11 @@ trap stop_server EXIT
 start_server
 
 results="${TMPDIR:-/tmp}/mockexam-tests.xml"
+rm -f "$results"
 status=0
 in_display mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
-    tests/bin/Debug/net48/MockExamClient.Tests.dll -xml "$results" -noshadow || status=$?
+    tests/bin/Debug/net48/MockExamClient.Tests.dll -xml "$results" -noshadow -parallel none || status=$?
+[ -f "$results" ] || { echo "tests: the runner ended without results"; exit 1; }
 python3 - "$results" <<'PY'
 import sys, xml.etree.ElementTree as ET
 a = ET.parse(sys.argv[1]).getroot().find('assembly')

@@ -13,8 +13,3 @@ namespace MockExamClient.Modules.DB
 {
     internal static class NamespaceMarker { }
 }
-
-namespace MockExamClient.Modules.Dialog
-{
-    internal static class NamespaceMarker { }
-}

@@ -29,6 +29,10 @@ namespace MockExamClient
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // Mono's WindowsFormsSynchronizationContext posts through one control made on the first
+            // thread that creates it; making it here puts the web-service completions on the main
+            // form's thread instead of the welcome thread, which ends early.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
 
             Log.path = ErrorLog.LogPath + string.Format(@"\SocketLog_{0}.txt", DateTime.Now.ToString("yyyyMMdd"));
             

@@ -91,23 +91,12 @@ namespace MockExamClient.Tests
                 bar.OnPlayingFinished += audioType => finished.Add(audioType);
 
                 bar.StartPlaying(file, AudioTypes.SourceAudio);
-                Pump(() => finished.Count == 1);
+                Ui.Pump(() => finished.Count == 1);
                 bar.StartPlaying(file, AudioTypes.Recording);
-                Pump(() => finished.Count == 2);
+                Ui.Pump(() => finished.Count == 2);
 
                 Assert.Equal(new List<AudioTypes> { AudioTypes.SourceAudio, AudioTypes.Recording }, finished);
             }
-        }
-
-        internal static void Pump(Func<bool> done, int seconds = 20)
-        {
-            DateTime end = DateTime.Now.AddSeconds(seconds);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            Assert.True(done(), "timed out");
         }
     }
 }
