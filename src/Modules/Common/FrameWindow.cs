@@ -258,6 +258,7 @@ namespace MockExamClient.Modules.Common
         public void maskDialog_OnDialogClose()
         {
             maskDialog.RemoveContent();
+            ShowMenuTitle();
             SetMenuBarLock(false);
         }
 

@@ -1,19 +1,25 @@
-using System;
-using System.Windows.Forms;
 using System.Collections.Generic;
 using MockExamClient.Modules.Common;
-using ScoreLibrary;
+using MockExamClient.QuestionTemplate.Transform;
 
 namespace MockExamClient.Modules.Controls
 {
-    public class BasicTrain : UserControl
+    /// <summary>
+    /// 基础训练：高频句型、笑话、故事、讲座、看图与听句子题型；成绩显示在本界面
+    /// </summary>
+    public class BasicTrain : TrainBase
     {
-        public BasicTrain(string sectionId, string sectionTitle, string sectionCode, string typeCode) { throw new NotImplementedException("BasicTrain not written yet"); }
-        public event LoadComplete OnLoadComplete;
-        public void LoadContent(string sectionId, string sectionTitle, string sectionCode, string typeCode) { throw new NotImplementedException("BasicTrain not written yet"); }
-        public void ChangeContent(string gradeId) { throw new NotImplementedException("BasicTrain not written yet"); }
-        public void StopAction() { throw new NotImplementedException("BasicTrain not written yet"); }
-        public List<string> GetAnswerList() { throw new NotImplementedException("BasicTrain not written yet"); }
-        public void ShowScore(ScoreResult scoreResult) { throw new NotImplementedException("BasicTrain not written yet"); }
+        public BasicTrain(string sectionId, string sectionTitle, string sectionCode, string typeCode)
+            : base(ExamType.BaseTrain, sectionId, sectionTitle, sectionCode, typeCode)
+        {
+        }
+
+        /// <summary>
+        /// 当前题目的标准答案(识别类题型)，供评分比对
+        /// </summary>
+        public List<string> GetAnswerList()
+        {
+            return CurrentQuestion == null ? null : QuestionReader.GetAnswerList(typeCode, CurrentQuestion.Detail);
+        }
     }
 }

@@ -4,12 +4,36 @@ using MockExamClient.Modules.Common;
 
 namespace MockExamClient.Modules.Controls
 {
-    public class SpecialTrain : UserControl
+    /// <summary>
+    /// 专项训练：句子仿说、听句复述、段落朗读、话题交际、看图作文说；成绩在训练成绩界面显示
+    /// </summary>
+    public class SpecialTrain : TrainBase
     {
-        public SpecialTrain(string sectionId, string sectionTitle, string sectionCode, string typeCode) { throw new NotImplementedException("SpecialTrain not written yet"); }
-        public event LoadComplete OnLoadComplete;
-        public void LoadContent(string sectionId, string sectionTitle, string sectionCode, string typeCode) { throw new NotImplementedException("SpecialTrain not written yet"); }
-        public void ChangeContent(string gradeId) { throw new NotImplementedException("SpecialTrain not written yet"); }
-        public void StopAction() { throw new NotImplementedException("SpecialTrain not written yet"); }
+        private Button btn_score;
+
+        public SpecialTrain(string sectionId, string sectionTitle, string sectionCode, string typeCode)
+            : base(ExamType.SpecialTrain, sectionId, sectionTitle, sectionCode, typeCode)
+        {
+            btn_score = new CommonButton();
+            btn_score.Text = "查看上次成绩";
+            btn_score.Size = new System.Drawing.Size(120, 30);
+            btn_score.Location = new System.Drawing.Point(panel_content.Width - 150, 15);
+            btn_score.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            btn_score.Visible = false;
+            btn_score.Click += new EventHandler(btn_score_Click);
+            panel_content.Controls.Add(btn_score);
+            btn_score.BringToFront();
+        }
+
+        protected override void OnSubmitted()
+        {
+            btn_score.Visible = true;
+        }
+
+        private void btn_score_Click(object sender, EventArgs e)
+        {
+            StopAction();
+            ((MainForm)ParentForm).ShowSpecialTrainingScore();
+        }
     }
 }
