@@ -131,6 +131,7 @@ namespace MockExamClient.Modules.Components
             // 
             // lb_title
             // 
+            this.lb_title.BackColor = System.Drawing.Color.White;
             this.lb_title.Font = new System.Drawing.Font("微软雅黑", 13F, System.Drawing.FontStyle.Bold);
             this.lb_title.Location = new System.Drawing.Point(30, 25);
             this.lb_title.Name = "lb_title";
@@ -138,6 +139,7 @@ namespace MockExamClient.Modules.Components
             // 
             // lb_total
             // 
+            this.lb_total.BackColor = System.Drawing.Color.White;
             this.lb_total.Font = new System.Drawing.Font("微软雅黑", 11F);
             this.lb_total.ForeColor = System.Drawing.Color.FromArgb(30, 90, 150);
             this.lb_total.Location = new System.Drawing.Point(30, 65);

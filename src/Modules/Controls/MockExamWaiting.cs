@@ -247,9 +247,11 @@ namespace MockExamClient.Modules.Controls
                    
             try
             {
-                // Reset so a repeated LoadPaper restarts the countdown at 9.
+                // Reset so a repeated LoadPaper restarts the countdown at 9, hidden until the download
+                // completes.
                 timeCount = 9;
                 label_time.Text = timeCount.ToString();
+                label_time.Visible = false;
                 waitInfo = "正在下载试卷，请稍候";
                 lb_wait.Text = waitInfo;
 

@@ -62,6 +62,7 @@ namespace MockExamClient.Modules.Controls
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.White;
             this.Controls.Add(this.lb_title);
+            this.Margin = new System.Windows.Forms.Padding(0, 0, 0, 6);
             this.Name = "PaperItem";
             this.Size = new System.Drawing.Size(460, 40);
             this.ResumeLayout(false);
