@@ -9,20 +9,18 @@ namespace MockExamClient.Modules.Controls
     /// </summary>
     public class SpecialTrain : TrainBase
     {
-        private Button btn_score;
+        private CommonButton btn_score;
 
         public SpecialTrain(string sectionId, string sectionTitle, string sectionCode, string typeCode)
             : base(ExamType.SpecialTrain, sectionId, sectionTitle, sectionCode, typeCode)
         {
             btn_score = new CommonButton();
             btn_score.Text = "查看上次成绩";
-            btn_score.Size = new System.Drawing.Size(120, 30);
-            btn_score.Location = new System.Drawing.Point(panel_content.Width - 150, 15);
-            btn_score.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            btn_score.Width = 120;
+            btn_score.Dock = DockStyle.Right;
             btn_score.Visible = false;
             btn_score.Click += new EventHandler(btn_score_Click);
-            panel_content.Controls.Add(btn_score);
-            btn_score.BringToFront();
+            lb_title.Controls.Add(btn_score);
         }
 
         protected override void OnSubmitted()

@@ -51,7 +51,7 @@ namespace MockExamClient.Modules.Controls
         #region UI Property Fields
         protected FuncControlBar funcBar;
         protected Panel panel_content;
-        private Label lb_title;
+        protected Label lb_title;
         private Label lb_content;
         private Label lb_item;
         private Label lb_score;
