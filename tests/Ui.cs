@@ -23,6 +23,28 @@ namespace MockExamClient.Tests
             Assert.True(done(), "timed out");
         }
 
+        /// <summary>Runs the message loop for the given time.</summary>
+        internal static void Wait(int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>The main window of the demo student, on the content index, device test passed.</summary>
+        internal static MainForm MainWindow()
+        {
+            MockExamClient.Modules.Common.CommonService.Student = MockExamClient.Modules.Common.CommonService.GetSystemManageService().Student_Login("student1", "123456");
+            MockExamClient.Modules.Common.CommonService.IsPassed = true;
+            MainForm window = new MainForm();
+            window.Show();
+            Pump(() => Find<MockExamClient.Modules.Controls.ContentIndex>(window) != null && Find<MockExamClient.Modules.Controls.ContentIndex>(window).Visible);
+            return window;
+        }
+
         internal static T Find<T>(Control root, string name = null) where T : Control
         {
             return All(root).OfType<T>().FirstOrDefault(c => name == null || c.Name == name);
