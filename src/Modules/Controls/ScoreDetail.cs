@@ -249,7 +249,9 @@ namespace MockExamClient.Modules.Controls
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            using (Graphics g = e.Graphics)
+            // The Graphics belongs to the paint event and stays alive for the transparent labels
+            // painted after this, so it is not disposed here.
+            Graphics g = e.Graphics;
             {
                 // Rows are numbered from 1, and odd rows are filled. Row i covers y from (i - 1) *
                 // LineHeight. With 25 px rows, row 3 spans 50 to 75.

@@ -1,0 +1,138 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using MockExamClient.Modules.Common;
+using MockExamClient.Modules.Score;
+using MockExamClient.QuestionTemplate.Transform;
+using Xunit;
+
+namespace MockExamClient.Tests
+{
+    /// <summary>
+    /// The first commit's public library calls: the Mdl_* readers and writers by family,
+    /// ScoreHelper, CommonTextBox's checks and CommonUtil.
+    /// </summary>
+    public class LibraryTests
+    {
+        [Fact]
+        public void SingleColouredSentenceRoundTrips()
+        {
+            string xml = Mdl_WordTraining.ContentToXmlString(new Hashtable { { "sentence", "ship" }, { "color", "#FF0000" }, { "indexs", "0,1" } });
+
+            Hashtable back = Mdl_WordTraining.XmlStringToListHashtable(xml);
+            Assert.Equal(new object[] { "ship", "#FF0000", "0,1" }, new[] { back["sentence"], back["color"], back["indexs"] });
+            Assert.Equal("ship", Mdl_WordTraining.XmlStringToString(xml));
+            Assert.Equal("not xml", Mdl_WordTraining.XmlStringToString("not xml"));
+            Assert.Null(Mdl_WordTraining.XmlStringToListHashtable(null));
+        }
+
+        [Fact]
+        public void PassageKeepsAudioTypeTestModeTitlesAndParaphrases()
+        {
+            var paragraphs = new List<List<string>> { new List<string> { "Once upon a time,", " a fox." }, new List<string> { "The end." } };
+            string xml = Mdl_Story.ListStringToXmlString(paragraphs, "m", true);
+
+            Assert.Equal("m", Mdl_Story.GetAudioFileType(xml));
+            Assert.Equal("s", Mdl_Story.GetTestMode(xml));
+            Assert.Equal(paragraphs, Mdl_Story.XmlStringToListString(xml));
+            Assert.Equal(new[] { "Once upon a time,", " a fox.", "The end." }, Mdl_Story.XmlStringToListItem(xml));
+            Assert.Equal(new[] { "Once upon a time, a fox.", "The end." }, Mdl_Story.XmlStringToListItem(Mdl_Story.ListStringToXmlString(paragraphs, "s", false)));
+            Assert.Equal("a\r\nb", Mdl_Story.TitleXmlToString(Mdl_Story.TitleStringToXml("a\r\n\r\nb")));
+            List<Hashtable> paraphrases = Mdl_Story.ParaphraseXmlToListHashtable(Mdl_Story.ParaphraseListHashtableToXml(
+                new List<Hashtable> { new Hashtable { { "word", "fox" }, { "paraphrase", "狐狸" }, { "view", "" } } }));
+            Assert.Equal(new object[] { "fox", "狐狸", "fox" }, new[] { paraphrases[0]["word"], paraphrases[0]["paraphrase"], paraphrases[0]["view"] });
+            Assert.Null(Mdl_Story.XmlStringToListItem("<r"));
+            Assert.Null(Mdl_Story.TitleXmlToString(""));
+        }
+
+        [Fact]
+        public void WordListRoundTripsTrimmedAndFallsBackToTheText()
+        {
+            string xml = Mdl_FigureReadingTheWord.ListStringToXmlString(new List<string> { " apple ", "book" });
+
+            Assert.Equal(new[] { "apple", "book" }, Mdl_FigureReadingTheWord.XmlStringToListString(xml));
+            Assert.Equal(new[] { "apple book" }, Mdl_FigureReadingTheWord.XmlStringToListString("apple book"));
+            Assert.Null(Mdl_ASentenceHearingTheWord.XmlStringToListString("apple book"));
+            Assert.Null(Mdl_FigureReadingTheWord.XmlStringToListString(null));
+        }
+
+        [Fact]
+        public void DialogueReturnsOnlyTheAnswerLines()
+        {
+            string xml = Mdl_CommunicativeUse.ListHashtableToXmlString(new List<Hashtable>
+            {
+                new Hashtable { { "content", "What do you do?" } },
+                new Hashtable { { "content", "I play." }, { "answer", "x" } },
+                new Hashtable { { "content", "And then?" } },
+                new Hashtable { { "content", "I read." }, { "answer", "y" } }
+            });
+
+            Assert.Equal(new[] { "What do you do?", "I play.", "And then?", "I read." }, Mdl_CommunicativeUse.XmlStringToListItem(xml));
+            Assert.Equal(new[] { "I play.", "I read." }, Mdl_CommunicativeUse.XmlStringToAnswerListItem(xml));
+            Assert.Equal(2, Mdl_CommunicativeUse.GetAnswerCount(xml));
+            Assert.Equal(0, Mdl_CommunicativeUse.GetAnswerCount("no xml"));
+        }
+
+        [Fact]
+        public void CompositionAndAnswerEntryRoundTrip()
+        {
+            var prompts = new List<string> { "Talk about your weekend.", "Say why." };
+            Assert.Equal(prompts, Mdl_OralComposition.XmlStringToListString(Mdl_OralComposition.ListStringToXmlString(prompts)));
+
+            Hashtable answer = Mdl_Answer.XmlStringToHashtable(Mdl_Answer.HashtableToXmlString(new Hashtable { { "type", "1" }, { "content", "a.mp3" } }));
+            Assert.Equal(new object[] { "1", "a.mp3" }, new[] { answer["type"], answer["content"] });
+            Assert.Equal("2", Mdl_Answer.XmlStringToHashtable(Mdl_Answer.HashtableToXmlString(new Hashtable { { "content", "b.mp3" } }))["type"]);
+            Assert.Null(Mdl_Answer.XmlStringToHashtable("<r"));
+        }
+
+        [Fact]
+        public void ScoreHelperPadsPaperAndQuestionNumbers()
+        {
+            Assert.Equal("PAPER-000003-QT-000012", ScoreHelper.CreateQID(3, 12));
+            ScoreHelper.QuestionIndexCounter = 4;
+            Assert.Equal("PAPER-000000-QT-000005", ScoreHelper.CreateQID());
+            Assert.Equal("PAPER-000007-QT-000005", ScoreHelper.CreateQID(7));
+            ScoreHelper.QuestionIndexCounter = 0;
+        }
+
+        [Fact]
+        public void CommonTextBoxRefusesAnEmptyRequiredFieldAndAnIntegerOutOfRange()
+        {
+            using (Form form = new Form())
+            {
+                CommonTextBox account = new CommonTextBox { Required = true, Title = "账号" };
+                CommonTextBox count = new CommonTextBox { TextBoxType = CommonTextBoxType.Integer, CheckValueRange = true, MinValue = 1, MaxValue = 10 };
+                form.Controls.Add(account);
+                form.Controls.Add(count);
+                form.Show();
+
+                Assert.False(account.Validate());
+                Assert.Equal("[请输入账号]", account.Text);
+                account.Text = "student1";
+                Assert.True(account.Validate());
+
+                count.Text = "5";
+                Assert.True(count.Validate());
+                count.Text = "11";
+                Assert.False(count.Validate());
+            }
+        }
+
+        [Fact]
+        public void CommonUtilCutsTheSpriteFrameAndNeverGivesAZeroInterval()
+        {
+            Bitmap sprite = new Bitmap(320, 46);
+            using (Graphics g = Graphics.FromImage(sprite))
+            {
+                g.FillRectangle(Brushes.Red, 160, 0, 160, 46);
+            }
+            Bitmap hover = CommonUtil.GetPartOfImage(sprite, 160, 46, 160, 0);
+
+            Assert.Equal(new Size(160, 46), hover.Size);
+            Assert.Equal(Color.Red.ToArgb(), hover.GetPixel(80, 20).ToArgb());
+            Assert.Equal(1, CommonUtil.GetTimerInterval(0));
+            Assert.Equal(3000, CommonUtil.GetTimerInterval(3));
+        }
+    }
+}

@@ -1,0 +1,95 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MockExamClient.Modules.Common;
+using MockExamClient.Modules.Controls;
+using MockExamClient.Modules.Score;
+using NAudio.Wave;
+using ScoreLibrary;
+using SocketPackage.Model;
+using Xunit;
+
+namespace MockExamClient.Tests
+{
+    /// <summary>
+    /// The scoring round trip: upload, the scoring server's replies, the score lines.
+    /// </summary>
+    public class ScoringTests
+    {
+        [Fact]
+        public void SpeechScoresAboveSilenceThroughTheUploadDialog()
+        {
+            string id = Guid.NewGuid().ToString("N");
+            string speech = Path.Combine(Path.GetTempPath(), id + "_speech.wav");
+            string silence = Path.Combine(Path.GetTempPath(), id + "_silence.wav");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "test.wav"), speech);
+            using (var writer = new WaveFileWriter(silence, new WaveFormat(22050, 16, 1)))
+            {
+                writer.Write(new byte[44100 * 2], 0, 44100 * 2);
+            }
+            QuestionScore questionScore = new QuestionScore { QuestionId = id, QuestionTitle = "scoring", SectionCode = "SentenceRepeat" };
+            var parameters = new[] { speech, silence }.Select(path => new ScoreParameter { CoreType = "SentenceRepeat", CoreTypeName = "听句复述", RecordingFileName = Path.GetFileName(path) }).ToList();
+            parameters.ForEach(p => questionScore.Items.Add(new ItemScore()));
+
+            using (MainForm window = Ui.MainWindow())
+            {
+                RecordingUpload.Upload(new[] { speech, silence });
+                window.ShowUploadWaiting(ExamType.SpecialTrain, parameters, questionScore);
+                Ui.Pump(() => Ui.All(window).OfType<UploadControlBar>().Count() == 2);
+                Ui.Pump(() => Ui.Find<MockExamClient.Modules.Components.TrainingScore>(window) != null, 30);
+            }
+
+            Assert.All(parameters, p => Assert.Equal(ScoreStatus.Show, p.Status));
+            Assert.True(questionScore.Items[0].HasScore && questionScore.Items[1].HasScore);
+            Assert.True(questionScore.Items[0].Total > questionScore.Items[1].Total + 30);
+            var saved = CommonService.GetQuestionManageService().Training_GetHistory(CommonService.Student.Id).TrainingScores.Where(s => s.QuestionId == id).ToList();
+            Assert.Equal(2, saved.Count);
+        }
+
+        [Fact]
+        public void LoadContentReadsEveryFieldOfAScoreLine()
+        {
+            ScoreResultItem item = new ScoreResultItem();
+            item.LoadContent("a.mp3|/tmp/MS_s1|  |80.5|90|70.25|60|55|apple|app:70;le:90.5");
+
+            Assert.Equal("a.mp3", item.RecordingFileName);
+            Assert.Equal("/tmp/MS_s1", item.SavePath);
+            Assert.Equal("  ", item.ErrorInfo);
+            Assert.Equal(new float?[] { 80.5f, 90f, 70.25f, 60f, 55f }, new[] { item.Total, item.Integrity, item.Pronunciation, item.Fluency, item.Confidence });
+            Assert.Equal("apple", item.RecognitionResult);
+            Assert.Equal(new[] { "app", "le" }, item.ScoreResultItemDetailList.Select(d => d.Text));
+            Assert.Equal(new float?[] { 70f, 90.5f }, item.ScoreResultItemDetailList.Select(d => d.Score));
+
+            item.LoadContent("b.mp3|/tmp|无法解码录音||||||");
+            Assert.Equal("无法解码录音", item.ErrorInfo);
+            Assert.Null(item.Total);
+            Assert.Null(item.RecognitionResult);
+            Assert.Null(item.ScoreResultItemDetailList);
+        }
+
+        [Fact]
+        public void AReplyForAnUnknownRecordingLeavesTheOthersPending()
+        {
+            CommonService.Student = new SystemManageService.Student { Id = "s", Accountname = "a" };
+            using (Form form = new Form())
+            {
+                UploadWaiting uploadWaiting = new UploadWaiting();
+                var a = new ScoreParameter { RecordingFileName = "a.mp3" };
+                var b = new ScoreParameter { RecordingFileName = "b.mp3" };
+                uploadWaiting.ListScoreParameter = new[] { a, b }.ToList();
+                form.Controls.Add(uploadWaiting);
+                form.Show();
+                MethodInfo received = typeof(UploadWaiting).GetMethod("socketClient_onReceived", BindingFlags.NonPublic | BindingFlags.Instance);
+
+                received.Invoke(uploadWaiting, new object[] { new ProtocolServerPackage { Head = "^ReturnScore", Body = "zzz.mp3|p||80|||||\r\n" } });
+                Assert.Equal(new[] { ScoreStatus.Upload, ScoreStatus.Upload }, new[] { a.Status, b.Status });
+
+                received.Invoke(uploadWaiting, new object[] { new ProtocolServerPackage { Head = "^ReturnScore", Body = "a.mp3|p||80|||||\r\nzzz.mp3|p||80|||||\r\n" } });
+                Assert.Equal(new[] { ScoreStatus.Show, ScoreStatus.Upload }, new[] { a.Status, b.Status });
+                uploadWaiting.Reset();
+            }
+        }
+    }
+}
