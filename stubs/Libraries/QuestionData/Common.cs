@@ -17,17 +17,9 @@ namespace QuestionData.Common
         /// </summary>
         public static string AutoEncrypt()
         {
-            return Encrypt(DateTime.UtcNow);
-        }
-
-        /// <summary>
-        /// 指定日期的密钥
-        /// </summary>
-        public static string Encrypt(DateTime day)
-        {
             using (MD5 md5 = MD5.Create())
             {
-                byte[] hash = md5.ComputeHash(Encoding.UTF8.GetBytes("MockExamClient" + day.ToString("yyyyMMdd")));
+                byte[] hash = md5.ComputeHash(Encoding.UTF8.GetBytes("MockExamClient" + DateTime.UtcNow.ToString("yyyyMMdd")));
                 StringBuilder key = new StringBuilder();
                 foreach (byte b in hash)
                 {
