@@ -27,6 +27,7 @@ namespace MockExamClient.Modules.Common
             { "pb_personal_center", "个人中心" }
         };
         private bool menuBarLock = false;
+        private readonly Font menuFont = new Font("微软雅黑", 11F);
         private PictureBox currentMenu;
         #endregion
 
@@ -150,7 +151,7 @@ namespace MockExamClient.Modules.Common
             PictureBox menu = (PictureBox)sender;
             Color back = menu == currentMenu ? Color.FromArgb(30, 90, 150) : panel_menu.BackColor;
             e.Graphics.Clear(back);
-            TextRenderer.DrawText(e.Graphics, menu.Tag.ToString(), new Font("微软雅黑", 11F), menu.ClientRectangle,
+            TextRenderer.DrawText(e.Graphics, menu.Tag.ToString(), menuFont, menu.ClientRectangle,
                 menuBarLock ? Color.LightGray : Color.White, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
 

@@ -42,7 +42,7 @@ namespace AudioLibrary.Wave
         /// </summary>
         public static WaveStream CreateWaveStream(byte[] data, string fileExtension)
         {
-            return create(new MemoryStream(data), fileExtension);
+            return create(() => new MemoryStream(data), fileExtension);
         }
 
         /// <summary>
@@ -50,11 +50,7 @@ namespace AudioLibrary.Wave
         /// </summary>
         public static WaveStream CreateWaveStream(string fileName)
         {
-            if (!isSupported(Path.GetExtension(fileName)))
-            {
-                return null;
-            }
-            return create(File.OpenRead(fileName), Path.GetExtension(fileName));
+            return create(() => File.OpenRead(fileName), Path.GetExtension(fileName));
         }
 
         /// <summary>
@@ -73,22 +69,16 @@ namespace AudioLibrary.Wave
             leftVolume = rightVolume = volume;
         }
 
-        private static bool isSupported(string fileExtension)
-        {
-            string extension = (fileExtension ?? "").TrimStart('.').ToLowerInvariant();
-            return extension == "wav" || extension == "mp3";
-        }
-
-        private static WaveStream create(Stream stream, string fileExtension)
+        /// <summary>Opens the stream only for a format it can read.</summary>
+        private static WaveStream create(Func<Stream> open, string fileExtension)
         {
             switch ((fileExtension ?? "").TrimStart('.').ToLowerInvariant())
             {
                 case "wav":
-                    return new WaveFileReader(stream);
+                    return new WaveFileReader(open());
                 case "mp3":
-                    return new Mp3WaveStream(stream);
+                    return new Mp3WaveStream(open());
                 default:
-                    stream.Dispose();
                     return null;
             }
         }
