@@ -7,7 +7,9 @@ start_server
 results="${TMPDIR:-/tmp}/mockexam-tests.xml"
 rm -f "$results"
 status=0
-in_display mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
+# The runner runs from the tests' folder, so Application.StartupPath holds the client's Resources as it does for the program.
+cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* tests/bin/Debug/net48/
+in_display mono tests/bin/Debug/net48/xunit.console.exe \
     tests/bin/Debug/net48/MockExamClient.Tests.dll -xml "$results" -noshadow -parallel none || status=$?
 [ -f "$results" ] || { echo "tests: the runner ended without results"; exit 1; }
 python3 - "$results" <<'PY'

@@ -101,6 +101,23 @@ namespace MockExamClient
                 lb_status.Text = "账号或密码错误。";
                 return;
             }
+            //当前产品(FuncConfig["Login"])须有剩余使用期限
+            Product product = null;
+            if (student.Products != null)
+            {
+                foreach (Product item in student.Products)
+                {
+                    if (item.ProductCode.Equals(CommonService.FuncConfig["Login"]))
+                    {
+                        product = item;
+                    }
+                }
+            }
+            if (product == null || product.RemainingDays <= 0)
+            {
+                lb_status.Text = "该账号的使用期限已到，无法登录。";
+                return;
+            }
 
             CommonService.SetConfigValue("IsRP", cb_remember.Checked ? "1" : "0");
             CommonService.SetConfigValue("UID", cb_remember.Checked ? txt_account.Text : "");

@@ -98,5 +98,26 @@ namespace MockExamClient.Tests
                 Assert.Equal(new List<AudioTypes> { AudioTypes.SourceAudio, AudioTypes.Recording }, finished);
             }
         }
+
+        [Fact]
+        public void DeviceTestPlaysItsSourceToTheEndAndGivesStartBack()
+        {
+            using (var form = new Form { Tag = "Root" })
+            {
+                var deviceTest = new MockExamClient.Modules.Controls.DeviceTest();
+                form.Controls.Add(deviceTest);
+                form.Show();
+                var bar = Ui.Find<FuncControlBar>(deviceTest);
+                var finished = new List<AudioTypes>();
+                bar.OnPlayingFinished += audioType => finished.Add(audioType);
+
+                Ui.Click(Ui.Find<PictureBox>(bar, "pb_playsource"));
+                Assert.False(Ui.Find<PictureBox>(bar, "pb_start").Enabled);
+                Ui.Pump(() => finished.Count == 1, 30);
+
+                Assert.Equal(AudioTypes.SourceAudio, finished[0]);
+                Assert.True(Ui.Find<PictureBox>(bar, "pb_start").Enabled);
+            }
+        }
     }
 }

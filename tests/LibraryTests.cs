@@ -102,8 +102,10 @@ namespace MockExamClient.Tests
             using (Form form = new Form())
             {
                 CommonTextBox account = new CommonTextBox { Required = true, Title = "账号" };
+                CommonTextBox password = new CommonTextBox { Required = true, Title = "密码", PasswordChar = '*' };
                 CommonTextBox count = new CommonTextBox { TextBoxType = CommonTextBoxType.Integer, CheckValueRange = true, MinValue = 1, MaxValue = 10 };
                 form.Controls.Add(account);
+                form.Controls.Add(password);
                 form.Controls.Add(count);
                 form.Show();
 
@@ -111,6 +113,12 @@ namespace MockExamClient.Tests
                 Assert.Equal("[请输入账号]", account.Text);
                 account.Text = "student1";
                 Assert.True(account.Validate());
+
+                Assert.False(password.Validate());
+                Assert.Equal((char)0, password.PasswordChar);
+                password.Text = "";
+                typeof(TextBox).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(password, new object[] { new KeyPressEventArgs('1') });
+                Assert.Equal('*', password.PasswordChar);
 
                 count.Text = "5";
                 Assert.True(count.Validate());

@@ -30,6 +30,14 @@ namespace MockExamClient.Tests
                 Assert.False(done.WaitOne(0));
                 Assert.Equal("账号或密码错误。", Ui.Find<Label>(form, "lb_status").Text);
 
+                Ui.Find<CommonTextBox>(form, "txt_account").Text = "student2";
+                Ui.Find<CommonTextBox>(form, "txt_password").Text = "123456";
+                Ui.Find<CommonButton>(form, "btn_login").PerformClick();
+                Assert.Null(logined);
+                Assert.False(done.WaitOne(0));
+                Assert.Equal("该账号的使用期限已到，无法登录。", Ui.Find<Label>(form, "lb_status").Text);
+
+                Ui.Find<CommonTextBox>(form, "txt_account").Text = "student1";
                 Ui.Find<CommonTextBox>(form, "txt_password").Text = "123456";
                 Ui.Find<CommonButton>(form, "btn_login").PerformClick();
                 Assert.Equal("张明", logined.Realname);

@@ -158,7 +158,7 @@ namespace MockExamClient.Modules.Common
             var path = thisProcess.MainModule.FileName;
             var time = File.GetCreationTime(path);
             //客户端访问路径
-            AppStartupPath = Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName);
+            AppStartupPath = Application.StartupPath;
             //系统文件夹
             SystemPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\MockExamClient";
             // Each folder is created before the paths built on it are used; CreateDirectory also

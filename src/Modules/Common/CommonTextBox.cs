@@ -273,9 +273,6 @@ namespace MockExamClient.Modules.Common
             {
                 if (this.Text == string.Empty || this.Text == alarmInfo)
                 {
-                    // The password mask is cleared so the prompt can be read; it is put back once
-                    // valid text is entered.
-                    PasswordChar = (char)0;
                     errorMessage = "[" + Title + "]不能为空值！";
                     IsResumeDefaultValue = true;
 
@@ -283,6 +280,9 @@ namespace MockExamClient.Modules.Common
                     {
                         ShowAlarmInfo();
                     }
+                    // The password mask is cleared so the prompt can be read (ShowAlarmInfo saved
+                    // it first); it is put back once valid text is entered.
+                    PasswordChar = (char)0;
 
                     this.ForeColor = Color.FromArgb(255, 128, 0);
                     // The prompt text is set here and then replaced by ResumeDefaultValue in
