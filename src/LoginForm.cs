@@ -123,7 +123,7 @@ namespace MockExamClient
             CommonService.SetConfigValue("UID", cb_remember.Checked ? txt_account.Text : "");
             CommonService.SetConfigValue("PWD", cb_remember.Checked ? txt_password.Text : "");
 
-            lb_status.Text = "登录成功，正在进入……";
+            lb_status.Text = "登录成功，正在进入...";
             btn_login.Enabled = false;
             if (OnLogined != null)
             {
@@ -131,6 +131,8 @@ namespace MockExamClient
             }
             mre.Set();
         }
+
+        #region 组件设计器生成的代码
 
         private void InitializeComponent()
         {
@@ -233,5 +235,7 @@ namespace MockExamClient
             this.Text = "英语口语模拟考试 - 登录";
             this.ResumeLayout(false);
         }
+
+        #endregion
     }
 }

@@ -30,6 +30,8 @@ namespace MockExamClient
             this.Close();
         }
 
+        #region 组件设计器生成的代码
+
         private void InitializeComponent()
         {
             this.lb_title = new System.Windows.Forms.Label();
@@ -52,7 +54,7 @@ namespace MockExamClient
             this.lb_info.ForeColor = System.Drawing.Color.White;
             this.lb_info.Height = 40;
             this.lb_info.Name = "lb_info";
-            this.lb_info.Text = "正在启动，请稍候……";
+            this.lb_info.Text = "正在启动，请稍候...";
             this.lb_info.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // WelcomeForm
@@ -68,5 +70,7 @@ namespace MockExamClient
             this.Text = "英语口语模拟考试";
             this.ResumeLayout(false);
         }
+
+        #endregion
     }
 }

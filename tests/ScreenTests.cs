@@ -95,7 +95,7 @@ namespace MockExamClient.Tests
                 form.Show();
 
                 history.LoadContent();
-                Assert.Equal(1, loaded);
+                Ui.Pump(() => loaded == 1);
                 Assert.Empty(Ui.Find<ListView>(history).Items);
                 Assert.True(Ui.Find<Label>(history, "lb_info").Visible);
 
@@ -104,6 +104,7 @@ namespace MockExamClient.Tests
                 System.Threading.Thread.Sleep(20);
                 service.BatchAddMsTrainingScore(new[] { new MsTrainingScore { StudentId = CommonService.Student.Id, Description = "newer", Score = 90 } });
                 history.LoadContent();
+                Ui.Pump(() => loaded == 2);
 
                 ListView list = Ui.Find<ListView>(history);
                 Assert.Equal(new[] { "newer", "older" }, list.Items.Cast<ListViewItem>().Select(row => row.SubItems[2].Text));

@@ -58,6 +58,11 @@ namespace MockExamClient.QuestionManageService {
         
         private Paper_GetTotalRowCompletedEventHandler qp;
         
+        private System.Threading.SendOrPostCallback Training_GetHistoryOperationCompleted;
+        
+        /// <remarks/>
+        public event Training_GetHistoryCompletedEventHandler Training_GetHistoryCompleted;
+        
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/TopicAttribute_GetFormList", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public TopicAttribute[] TopicAttribute_GetFormList(string topicId) {
@@ -195,6 +200,27 @@ namespace MockExamClient.QuestionManageService {
             object[] results = this.Invoke("Training_GetHistory", new object[] {
                         studentId});
             return ((TrainingHistory)(results[0]));
+        }
+        
+        /// <remarks/>
+        public void Training_GetHistoryAsync(string studentId) {
+            this.Training_GetHistoryAsync(studentId, null);
+        }
+        
+        /// <remarks/>
+        public void Training_GetHistoryAsync(string studentId, object userState) {
+            if ((this.Training_GetHistoryOperationCompleted == null)) {
+                this.Training_GetHistoryOperationCompleted = new System.Threading.SendOrPostCallback(this.OnTraining_GetHistoryOperationCompleted);
+            }
+            this.InvokeAsync("Training_GetHistory", new object[] {
+                        studentId}, this.Training_GetHistoryOperationCompleted, userState);
+        }
+        
+        private void OnTraining_GetHistoryOperationCompleted(object arg) {
+            if ((this.Training_GetHistoryCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.Training_GetHistoryCompleted(this, new Training_GetHistoryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
         }
         
         private bool IsLocalFileSystemWebService(string url) {

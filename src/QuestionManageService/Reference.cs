@@ -1856,6 +1856,10 @@ namespace MockExamClient.QuestionManageService {
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.18408")]
+    public delegate void Training_GetHistoryCompletedEventHandler(object sender, Training_GetHistoryCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.18408")]
     public delegate void Training_SaveResultCompletedEventHandler(object sender, Training_SaveResultCompletedEventArgs e);
     
     /// <remarks/>
@@ -1912,6 +1916,28 @@ namespace MockExamClient.QuestionManageService {
             get {
                 this.RaiseExceptionIfNecessary();
                 return ((bool)(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.18408")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class Training_GetHistoryCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal Training_GetHistoryCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public TrainingHistory Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((TrainingHistory)(this.results[0]));
             }
         }
     }

@@ -37,7 +37,7 @@ namespace MockExamClient.Modules.Components
         {
             this.questionScore = questionScore;
             lb_title.Text = questionScore.QuestionTypeName + "：" + questionScore.QuestionTitle;
-            lb_total.Text = ScoreText(questionScore.Total, questionScore.Integrity, questionScore.Pronunciation, questionScore.Fluency);
+            lb_total.Text = ScoreHelper.ScoreText(questionScore.Total, questionScore.Integrity, questionScore.Pronunciation, questionScore.Fluency);
             // A fresh detail, since ScoreDetail only reveals rows and never hides them again.
             if (scoreDetail != null)
             {
@@ -47,26 +47,8 @@ namespace MockExamClient.Modules.Components
             scoreDetail.OnStartPlay += new StartPlay(scoreDetail_OnStartPlay);
             scoreDetail.OnStopPlay += new StopPlay(scoreDetail_OnStopPlay);
             scorePage.Controls.Add(scoreDetail);
-            scoreDetail.setParams(ItemTotals(questionScore));
+            scoreDetail.setParams(ScoreHelper.ItemTotals(questionScore));
             Redraw();
-        }
-
-        /// <summary>
-        /// 各项得分；未评分的项为-1，显示为异常
-        /// </summary>
-        internal static List<float> ItemTotals(QuestionScore questionScore)
-        {
-            List<float> totals = new List<float>();
-            foreach (ItemScore item in questionScore.Items)
-            {
-                totals.Add(item.HasScore ? item.Total : -1);
-            }
-            return totals;
-        }
-
-        internal static string ScoreText(float total, float integrity, float pronunciation, float fluency)
-        {
-            return string.Format("总分：{0}分    完整度：{1}    发音：{2}    流利度：{3}", total, integrity, pronunciation, fluency);
         }
 
         private void scoreDetail_OnStartPlay(int questionIndex, int itemIndex)
@@ -111,6 +93,8 @@ namespace MockExamClient.Modules.Components
             base.OnResize(e);
             Redraw();
         }
+
+        #region 组件设计器生成的代码
 
         private void InitializeComponent()
         {
@@ -164,5 +148,7 @@ namespace MockExamClient.Modules.Components
             this.scorePage.ResumeLayout(false);
             this.ResumeLayout(false);
         }
+
+        #endregion
     }
 }

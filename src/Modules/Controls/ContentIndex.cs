@@ -9,7 +9,7 @@ namespace MockExamClient.Modules.Controls
     /// <summary>
     /// 年级小节目录：每个小节一块，点击进入该小节
     /// </summary>
-    public class ContentIndex : UserControl
+    public partial class ContentIndex : UserControl
     {
         public event LoadComplete OnLoadComplete;
 
@@ -100,38 +100,6 @@ namespace MockExamClient.Modules.Controls
         {
             this.Dock = DockStyle.Fill;
             lb_info.Location = new Point((Width - lb_info.Width) / 2, (Height - lb_info.Height) / 2);
-        }
-
-        private void InitializeComponent()
-        {
-            this.panel_sections = new System.Windows.Forms.FlowLayoutPanel();
-            this.lb_info = new System.Windows.Forms.Label();
-            this.SuspendLayout();
-            // 
-            // panel_sections
-            // 
-            this.panel_sections.AutoScroll = true;
-            this.panel_sections.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panel_sections.Name = "panel_sections";
-            this.panel_sections.Padding = new System.Windows.Forms.Padding(20);
-            // 
-            // lb_info
-            // 
-            this.lb_info.AutoSize = true;
-            this.lb_info.Font = new System.Drawing.Font("微软雅黑", 12F);
-            this.lb_info.ForeColor = System.Drawing.Color.FromArgb(255, 128, 0);
-            this.lb_info.Name = "lb_info";
-            this.lb_info.Visible = false;
-            // 
-            // ContentIndex
-            // 
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.BackColor = System.Drawing.Color.White;
-            this.Controls.Add(this.lb_info);
-            this.Controls.Add(this.panel_sections);
-            this.Name = "ContentIndex";
-            this.Size = new System.Drawing.Size(965, 530);
-            this.ResumeLayout(false);
         }
     }
 }

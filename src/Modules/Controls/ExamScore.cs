@@ -4,14 +4,13 @@ using System.IO;
 using System.Windows.Forms;
 using MockExamClient.Modules.Common;
 using MockExamClient.Modules.Score;
-using TrainingScoreView = MockExamClient.Modules.Components.TrainingScore;
 
 namespace MockExamClient.Modules.Controls
 {
     /// <summary>
     /// 模拟考试成绩：试卷总分与各题得分，可回放每题的录音
     /// </summary>
-    public class ExamScore : UserControl
+    public partial class ExamScore : UserControl
     {
         private PaperScore paperScore;
 
@@ -37,7 +36,7 @@ namespace MockExamClient.Modules.Controls
             StopAction();
             this.paperScore = paperScore;
             lb_title.Text = paperScore.PaperName + "    考生：" + paperScore.StudentName + "（" + paperScore.ExamNo + "）";
-            lb_total.Text = TrainingScoreView.ScoreText(paperScore.Total, paperScore.Integrity, paperScore.Pronunciation, paperScore.Fluency);
+            lb_total.Text = ScoreHelper.ScoreText(paperScore.Total, paperScore.Integrity, paperScore.Pronunciation, paperScore.Fluency);
             foreach (Control control in panel_questions.Controls)
             {
                 control.Dispose();
@@ -62,7 +61,7 @@ namespace MockExamClient.Modules.Controls
                 scoreDetail.OnStartPlay += new StartPlay(scoreDetail_OnStartPlay);
                 scoreDetail.OnStopPlay += new StopPlay(StopAction);
                 panel_questions.Controls.Add(scoreDetail);
-                scoreDetail.setParams(TrainingScoreView.ItemTotals(questionScore));
+                scoreDetail.setParams(ScoreHelper.ItemTotals(questionScore));
                 top += 26 + scoreDetail.Height + 10;
             }
             Redraw();
@@ -99,69 +98,6 @@ namespace MockExamClient.Modules.Controls
         {
             base.OnResize(e);
             Redraw();
-        }
-
-        private void InitializeComponent()
-        {
-            this.scorePage = new MockExamClient.Modules.Controls.ScorePage();
-            this.lb_title = new System.Windows.Forms.Label();
-            this.lb_total = new System.Windows.Forms.Label();
-            this.panel_questions = new System.Windows.Forms.Panel();
-            this.btn_back = new MockExamClient.Modules.Common.CommonButton();
-            this.scorePage.SuspendLayout();
-            this.SuspendLayout();
-            // 
-            // scorePage
-            // 
-            this.scorePage.Controls.Add(this.lb_title);
-            this.scorePage.Controls.Add(this.lb_total);
-            this.scorePage.Controls.Add(this.panel_questions);
-            this.scorePage.Controls.Add(this.btn_back);
-            this.scorePage.Name = "scorePage";
-            this.scorePage.Size = new System.Drawing.Size(640, 500);
-            // 
-            // lb_title
-            // 
-            this.lb_title.BackColor = System.Drawing.Color.White;
-            this.lb_title.Font = new System.Drawing.Font("微软雅黑", 13F, System.Drawing.FontStyle.Bold);
-            this.lb_title.Location = new System.Drawing.Point(30, 20);
-            this.lb_title.Name = "lb_title";
-            this.lb_title.Size = new System.Drawing.Size(580, 30);
-            // 
-            // lb_total
-            // 
-            this.lb_total.BackColor = System.Drawing.Color.White;
-            this.lb_total.Font = new System.Drawing.Font("微软雅黑", 11F);
-            this.lb_total.ForeColor = System.Drawing.Color.FromArgb(30, 90, 150);
-            this.lb_total.Location = new System.Drawing.Point(30, 55);
-            this.lb_total.Name = "lb_total";
-            this.lb_total.Size = new System.Drawing.Size(580, 30);
-            // 
-            // panel_questions
-            // 
-            this.panel_questions.AutoScroll = true;
-            this.panel_questions.BackColor = System.Drawing.Color.White;
-            this.panel_questions.Location = new System.Drawing.Point(30, 95);
-            this.panel_questions.Name = "panel_questions";
-            this.panel_questions.Size = new System.Drawing.Size(580, 340);
-            // 
-            // btn_back
-            // 
-            this.btn_back.BackColor = System.Drawing.Color.FromArgb(221, 239, 246);
-            this.btn_back.Location = new System.Drawing.Point(270, 450);
-            this.btn_back.Name = "btn_back";
-            this.btn_back.Size = new System.Drawing.Size(100, 30);
-            this.btn_back.Text = "返回";
-            // 
-            // ExamScore
-            // 
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.BackColor = System.Drawing.Color.White;
-            this.Controls.Add(this.scorePage);
-            this.Name = "ExamScore";
-            this.Size = new System.Drawing.Size(965, 540);
-            this.scorePage.ResumeLayout(false);
-            this.ResumeLayout(false);
         }
     }
 }

@@ -9,7 +9,7 @@ namespace MockExamClient.Modules.Controls
     /// <summary>
     /// 历史成绩：学生保存过的训练与模拟考试成绩，最新的在前
     /// </summary>
-    public class HistoryScore : UserControl
+    public partial class HistoryScore : UserControl
     {
         public event LoadComplete OnLoadComplete;
 
@@ -23,6 +23,8 @@ namespace MockExamClient.Modules.Controls
             InitializeComponent();
         }
 
+        private QuestionManageService.QuestionManageService questionManageService = null;
+
         /// <summary>
         /// 加载当前学生的历史成绩，完成后引发OnLoadComplete
         /// </summary>
@@ -30,9 +32,20 @@ namespace MockExamClient.Modules.Controls
         {
             lv_history.Items.Clear();
             lb_info.Visible = false;
+            if (questionManageService != null)
+            {
+                questionManageService.Dispose();
+            }
+            questionManageService = CommonService.GetQuestionManageService();
+            questionManageService.Training_GetHistoryCompleted += new Training_GetHistoryCompletedEventHandler(Training_GetHistoryCompleted);
+            questionManageService.Training_GetHistoryAsync(CommonService.Student.Id);
+        }
+
+        private void Training_GetHistoryCompleted(object sender, Training_GetHistoryCompletedEventArgs e)
+        {
             try
             {
-                TrainingHistory history = CommonService.GetQuestionManageService().Training_GetHistory(CommonService.Student.Id);
+                TrainingHistory history = e.Result;
                 List<ListViewItem> rows = new List<ListViewItem>();
                 foreach (Training training in history.Trainings ?? new Training[0])
                 {
@@ -76,48 +89,6 @@ namespace MockExamClient.Modules.Controls
         public void StopAction()
         {
             CommonService.StopAudio();
-        }
-
-        private void InitializeComponent()
-        {
-            this.lv_history = new System.Windows.Forms.ListView();
-            this.lb_info = new System.Windows.Forms.Label();
-            this.SuspendLayout();
-            // 
-            // lv_history
-            // 
-            this.lv_history.Columns.Add("时间", 140);
-            this.lv_history.Columns.Add("类型", 80);
-            this.lv_history.Columns.Add("题目 / 试卷", 300);
-            this.lv_history.Columns.Add("总分", 80);
-            this.lv_history.Columns.Add("完整度", 80);
-            this.lv_history.Columns.Add("发音", 80);
-            this.lv_history.Columns.Add("流利度", 80);
-            this.lv_history.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lv_history.Font = new System.Drawing.Font("微软雅黑", 10F);
-            this.lv_history.FullRowSelect = true;
-            this.lv_history.Name = "lv_history";
-            this.lv_history.View = System.Windows.Forms.View.Details;
-            // 
-            // lb_info
-            // 
-            this.lb_info.Dock = System.Windows.Forms.DockStyle.Top;
-            this.lb_info.Font = new System.Drawing.Font("微软雅黑", 12F);
-            this.lb_info.ForeColor = System.Drawing.Color.FromArgb(255, 128, 0);
-            this.lb_info.Height = 40;
-            this.lb_info.Name = "lb_info";
-            this.lb_info.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lb_info.Visible = false;
-            // 
-            // HistoryScore
-            // 
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.BackColor = System.Drawing.Color.White;
-            this.Controls.Add(this.lv_history);
-            this.Controls.Add(this.lb_info);
-            this.Name = "HistoryScore";
-            this.Size = new System.Drawing.Size(965, 540);
-            this.ResumeLayout(false);
         }
     }
 }

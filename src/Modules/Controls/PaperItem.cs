@@ -8,7 +8,7 @@ namespace MockExamClient.Modules.Controls
     /// <summary>
     /// 试卷列表的一行，点击时以自身引发OnSelected
     /// </summary>
-    public class PaperItem : UserControl
+    public partial class PaperItem : UserControl
     {
         public event Selected OnSelected;
 
@@ -41,31 +41,6 @@ namespace MockExamClient.Modules.Controls
             {
                 OnSelected(this);
             }
-        }
-
-        private void InitializeComponent()
-        {
-            this.lb_title = new System.Windows.Forms.Label();
-            this.SuspendLayout();
-            // 
-            // lb_title
-            // 
-            this.lb_title.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lb_title.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lb_title.Font = new System.Drawing.Font("微软雅黑", 12F);
-            this.lb_title.Name = "lb_title";
-            this.lb_title.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
-            this.lb_title.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // PaperItem
-            // 
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.BackColor = System.Drawing.Color.White;
-            this.Controls.Add(this.lb_title);
-            this.Margin = new System.Windows.Forms.Padding(0, 0, 0, 6);
-            this.Name = "PaperItem";
-            this.Size = new System.Drawing.Size(460, 40);
-            this.ResumeLayout(false);
         }
     }
 }

@@ -15,7 +15,7 @@ namespace MockExamClient.Modules.Controls
     /// <summary>
     /// 训练界面的共同部分：加载小节的题目，显示当前题目，逐项录音，录完后上传并交给评分等待界面
     /// </summary>
-    public class TrainBase : UserControl
+    public partial class TrainBase : UserControl
     {
         public event LoadComplete OnLoadComplete;
 
@@ -366,75 +366,6 @@ namespace MockExamClient.Modules.Controls
             }
             funcBar.StopPlaying();
             funcBar.StopRecording();
-        }
-
-        private void InitializeComponent()
-        {
-            this.funcBar = new MockExamClient.Modules.Common.FuncControlBar();
-            this.panel_content = new System.Windows.Forms.Panel();
-            this.lb_title = new System.Windows.Forms.Label();
-            this.lb_content = new System.Windows.Forms.Label();
-            this.lb_item = new System.Windows.Forms.Label();
-            this.lb_score = new System.Windows.Forms.Label();
-            this.panel_content.SuspendLayout();
-            this.SuspendLayout();
-            // 
-            // funcBar
-            // 
-            this.funcBar.ControlBarMode = MockExamClient.Modules.Common.ControlBarModes.Training;
-            this.funcBar.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.funcBar.Name = "funcBar";
-            // 
-            // panel_content
-            // 
-            this.panel_content.Controls.Add(this.lb_content);
-            this.panel_content.Controls.Add(this.lb_score);
-            this.panel_content.Controls.Add(this.lb_item);
-            this.panel_content.Controls.Add(this.lb_title);
-            this.panel_content.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panel_content.Name = "panel_content";
-            this.panel_content.Padding = new System.Windows.Forms.Padding(30, 10, 30, 10);
-            // 
-            // lb_title
-            // 
-            this.lb_title.Dock = System.Windows.Forms.DockStyle.Top;
-            this.lb_title.Font = new System.Drawing.Font("微软雅黑", 13F, System.Drawing.FontStyle.Bold);
-            this.lb_title.Height = 40;
-            this.lb_title.Name = "lb_title";
-            // 
-            // lb_content
-            // 
-            this.lb_content.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lb_content.Font = new System.Drawing.Font("微软雅黑", 16F);
-            this.lb_content.Name = "lb_content";
-            this.lb_content.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
-            // lb_item
-            // 
-            this.lb_item.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.lb_item.Font = new System.Drawing.Font("微软雅黑", 11F);
-            this.lb_item.ForeColor = System.Drawing.Color.FromArgb(30, 90, 150);
-            this.lb_item.Height = 50;
-            this.lb_item.Name = "lb_item";
-            // 
-            // lb_score
-            // 
-            this.lb_score.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.lb_score.Font = new System.Drawing.Font("微软雅黑", 11F);
-            this.lb_score.ForeColor = System.Drawing.Color.FromArgb(60, 160, 90);
-            this.lb_score.Height = 50;
-            this.lb_score.Name = "lb_score";
-            // 
-            // TrainBase
-            // 
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.BackColor = System.Drawing.Color.White;
-            this.Controls.Add(this.panel_content);
-            this.Controls.Add(this.funcBar);
-            this.Name = "TrainBase";
-            this.Size = new System.Drawing.Size(965, 540);
-            this.panel_content.ResumeLayout(false);
-            this.ResumeLayout(false);
         }
     }
 }

@@ -7,7 +7,7 @@ namespace MockExamClient.Modules.Controls
     /// <summary>
     /// 评分等待列表的一行：序号、题型与录音序号、评分状态
     /// </summary>
-    public class UploadControlBar : UserControl
+    public partial class UploadControlBar : UserControl
     {
         private ScoreParameter scoreParameter;
 
@@ -37,7 +37,7 @@ namespace MockExamClient.Modules.Controls
                     lb_status.ForeColor = Color.Gray;
                     break;
                 case ScoreStatus.Scoring:
-                    lb_status.Text = "正在评分…";
+                    lb_status.Text = "正在评分...";
                     lb_status.ForeColor = Color.FromArgb(70, 130, 180);
                     break;
                 case ScoreStatus.Show:
@@ -49,39 +49,6 @@ namespace MockExamClient.Modules.Controls
                     lb_status.ForeColor = Color.Red;
                     break;
             }
-        }
-
-        private void InitializeComponent()
-        {
-            this.lb_title = new System.Windows.Forms.Label();
-            this.lb_status = new System.Windows.Forms.Label();
-            this.SuspendLayout();
-            // 
-            // lb_title
-            // 
-            this.lb_title.Font = new System.Drawing.Font("微软雅黑", 11F);
-            this.lb_title.Location = new System.Drawing.Point(10, 0);
-            this.lb_title.Name = "lb_title";
-            this.lb_title.Size = new System.Drawing.Size(340, 36);
-            this.lb_title.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // lb_status
-            // 
-            this.lb_status.Font = new System.Drawing.Font("微软雅黑", 11F);
-            this.lb_status.Location = new System.Drawing.Point(360, 0);
-            this.lb_status.Name = "lb_status";
-            this.lb_status.Size = new System.Drawing.Size(160, 36);
-            this.lb_status.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            // 
-            // UploadControlBar
-            // 
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.BackColor = System.Drawing.Color.White;
-            this.Controls.Add(this.lb_title);
-            this.Controls.Add(this.lb_status);
-            this.Name = "UploadControlBar";
-            this.Size = new System.Drawing.Size(530, 36);
-            this.ResumeLayout(false);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Text;
 
 namespace MockExamClient.Modules.Score {
@@ -122,6 +123,27 @@ namespace MockExamClient.Modules.Score {
             sb.Append("-");
             sb.Append("QT-" + getQuestionId());
             return sb.ToString();
+        }
+
+        /// <summary>
+        /// 各项得分；未评分的项为-1，显示为异常
+        /// </summary>
+        /// <param name="questionScore"></param>
+        /// <returns></returns>
+        public static List<float> ItemTotals(QuestionScore questionScore) {
+            List<float> totals = new List<float>();
+            foreach (ItemScore item in questionScore.Items) {
+                totals.Add(item.HasScore ? item.Total : -1);
+            }
+            return totals;
+        }
+
+        /// <summary>
+        /// 总分与完整度、发音、流利度的显示文字
+        /// </summary>
+        /// <returns></returns>
+        public static string ScoreText(float total, float integrity, float pronunciation, float fluency) {
+            return string.Format("总分：{0}分    完整度：{1}    发音：{2}    流利度：{3}", total, integrity, pronunciation, fluency);
         }
     }
 }

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using MockExamClient.Modules.Common;
 
 namespace MockExamClient.QuestionTemplate.Transform
 {
@@ -12,26 +14,43 @@ namespace MockExamClient.QuestionTemplate.Transform
         /// </summary>
         public static string GetText(string typeCode, string detail)
         {
-            switch (typeCode)
+            switch ((TypeCodes)Enum.Parse(typeof(TypeCodes), typeCode))
             {
-                case "Ipa":
-                case "PronunciationTest": return Mdl_PronunciationTest.XmlStringToString(detail);
-                case "WordTraining": return Mdl_WordTraining.XmlStringToString(detail);
-                case "PhraseTraining": return Mdl_PhraseTraining.XmlStringToString(detail);
-                case "SentenceTraining": return Mdl_SentenceTraining.XmlStringToString(detail);
-                case "FunTongueTwister": return Mdl_FunTongueTwister.XmlStringToString(detail);
-                case "Joke": return Mdl_Joke.XmlStringToString(detail);
-                case "Story": return Mdl_Story.XmlStringToString(detail);
-                case "Biography": return Mdl_Biography.XmlStringToString(detail);
-                case "Lecture": return Mdl_Lecture.XmlStringToString(detail);
-                case "ParagraphReading": return Mdl_ParagraphReading.XmlStringToString(detail);
-                case "FigureReadingTheWord": return Mdl_FigureReadingTheWord.XmlStringToString(detail);
-                case "FigureTellTheSentence": return Mdl_FigureTellTheSentence.XmlStringToString(detail);
-                case "ASentenceHearingTheWord": return Mdl_ASentenceHearingTheWord.XmlStringToString(detail);
-                case "ASentenceHearingTheSentence": return Mdl_ASentenceHearingTheSentence.XmlStringToString(detail);
-                case "CommunicativeUse": return Mdl_CommunicativeUse.XmlStringToString(detail);
-                case "OralComposition": return Mdl_OralComposition.XmlStringToString(detail);
-                default: return detail ?? string.Empty;
+                case TypeCodes.Ipa:
+                case TypeCodes.PronunciationTest:
+                    return Mdl_PronunciationTest.XmlStringToString(detail);
+                case TypeCodes.WordTraining:
+                    return Mdl_WordTraining.XmlStringToString(detail);
+                case TypeCodes.PhraseTraining:
+                    return Mdl_PhraseTraining.XmlStringToString(detail);
+                case TypeCodes.SentenceTraining:
+                    return Mdl_SentenceTraining.XmlStringToString(detail);
+                case TypeCodes.FunTongueTwister:
+                    return Mdl_FunTongueTwister.XmlStringToString(detail);
+                case TypeCodes.Joke:
+                    return Mdl_Joke.XmlStringToString(detail);
+                case TypeCodes.Story:
+                    return Mdl_Story.XmlStringToString(detail);
+                case TypeCodes.Biography:
+                    return Mdl_Biography.XmlStringToString(detail);
+                case TypeCodes.Lecture:
+                    return Mdl_Lecture.XmlStringToString(detail);
+                case TypeCodes.ParagraphReading:
+                    return Mdl_ParagraphReading.XmlStringToString(detail);
+                case TypeCodes.FigureReadingTheWord:
+                    return Mdl_FigureReadingTheWord.XmlStringToString(detail);
+                case TypeCodes.FigureTellTheSentence:
+                    return Mdl_FigureTellTheSentence.XmlStringToString(detail);
+                case TypeCodes.ASentenceHearingTheWord:
+                    return Mdl_ASentenceHearingTheWord.XmlStringToString(detail);
+                case TypeCodes.ASentenceHearingTheSentence:
+                    return Mdl_ASentenceHearingTheSentence.XmlStringToString(detail);
+                case TypeCodes.CommunicativeUse:
+                    return Mdl_CommunicativeUse.XmlStringToString(detail);
+                case TypeCodes.OralComposition:
+                    return Mdl_OralComposition.XmlStringToString(detail);
+                default:
+                    return detail ?? string.Empty;
             }
         }
 
@@ -41,19 +60,35 @@ namespace MockExamClient.QuestionTemplate.Transform
         public static List<string> GetItems(string typeCode, string detail)
         {
             List<string> items = null;
-            switch (typeCode)
+            switch ((TypeCodes)Enum.Parse(typeof(TypeCodes), typeCode))
             {
-                case "Joke": items = Mdl_Joke.XmlStringToListItem(detail); break;
-                case "Story": items = Mdl_Story.XmlStringToListItem(detail); break;
-                case "Biography": items = Mdl_Biography.XmlStringToListItem(detail); break;
-                case "Lecture": items = Mdl_Lecture.XmlStringToListItem(detail); break;
-                case "ParagraphReading": items = Mdl_ParagraphReading.XmlStringToListItem(detail); break;
-                case "CommunicativeUse": items = Mdl_CommunicativeUse.XmlStringToAnswerListItem(detail); break;
-                case "OralComposition": items = Mdl_OralComposition.XmlStringToListString(detail); break;
-                case "FigureReadingTheWord":
-                case "FigureTellTheSentence":
-                case "ASentenceHearingTheWord":
-                case "ASentenceHearingTheSentence": items = GetAnswerList(typeCode, detail); break;
+                case TypeCodes.Joke:
+                    items = Mdl_Joke.XmlStringToListItem(detail);
+                    break;
+                case TypeCodes.Story:
+                    items = Mdl_Story.XmlStringToListItem(detail);
+                    break;
+                case TypeCodes.Biography:
+                    items = Mdl_Biography.XmlStringToListItem(detail);
+                    break;
+                case TypeCodes.Lecture:
+                    items = Mdl_Lecture.XmlStringToListItem(detail);
+                    break;
+                case TypeCodes.ParagraphReading:
+                    items = Mdl_ParagraphReading.XmlStringToListItem(detail);
+                    break;
+                case TypeCodes.CommunicativeUse:
+                    items = Mdl_CommunicativeUse.XmlStringToAnswerListItem(detail);
+                    break;
+                case TypeCodes.OralComposition:
+                    items = Mdl_OralComposition.XmlStringToListString(detail);
+                    break;
+                case TypeCodes.FigureReadingTheWord:
+                case TypeCodes.FigureTellTheSentence:
+                case TypeCodes.ASentenceHearingTheWord:
+                case TypeCodes.ASentenceHearingTheSentence:
+                    items = GetAnswerList(typeCode, detail);
+                    break;
             }
             if (items == null || items.Count == 0)
             {
@@ -67,13 +102,18 @@ namespace MockExamClient.QuestionTemplate.Transform
         /// </summary>
         public static List<string> GetAnswerList(string typeCode, string detail)
         {
-            switch (typeCode)
+            switch ((TypeCodes)Enum.Parse(typeof(TypeCodes), typeCode))
             {
-                case "FigureReadingTheWord": return Mdl_FigureReadingTheWord.XmlStringToListString(detail);
-                case "FigureTellTheSentence": return Mdl_FigureTellTheSentence.XmlStringToListString(detail);
-                case "ASentenceHearingTheWord": return Mdl_ASentenceHearingTheWord.XmlStringToListString(detail);
-                case "ASentenceHearingTheSentence": return Mdl_ASentenceHearingTheSentence.XmlStringToListString(detail);
-                default: return null;
+                case TypeCodes.FigureReadingTheWord:
+                    return Mdl_FigureReadingTheWord.XmlStringToListString(detail);
+                case TypeCodes.FigureTellTheSentence:
+                    return Mdl_FigureTellTheSentence.XmlStringToListString(detail);
+                case TypeCodes.ASentenceHearingTheWord:
+                    return Mdl_ASentenceHearingTheWord.XmlStringToListString(detail);
+                case TypeCodes.ASentenceHearingTheSentence:
+                    return Mdl_ASentenceHearingTheSentence.XmlStringToListString(detail);
+                default:
+                    return null;
             }
         }
     }
