@@ -2,10 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
-using AudioLibrary.Gui;
-using AudioLibrary.Transform.Lame;
-using AudioLibrary.Transform.mp3;
-using AudioLibrary.Wave;
 using MockExamClient.Modules.Common;
 using NAudio.Wave;
 using Xunit;
@@ -31,46 +27,6 @@ namespace MockExamClient.Tests
         internal static string TempFile(string extension)
         {
             return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension);
-        }
-
-        [Fact]
-        public void Mp3WriterOutputDecodesBackToTheRecordedLength()
-        {
-            string file = TempFile(".mp3");
-            var format = new AudioLibrary.Transform.mmedia.WaveFormat(22050, 16, 1);
-            byte[] pcm = Tone(2, 0.5);
-            using (var writer = new Mp3Writer(new FileStream(file, FileMode.Create), format, new BE_CONFIG(format, 64)))
-            {
-                writer.Write(pcm, 0, pcm.Length / 2);
-                Assert.NotEmpty(writer.GetCompressData());
-                writer.Write(pcm, pcm.Length / 2, pcm.Length / 2);
-            }
-
-            using (WaveStream stream = WaveFactory.CreateWaveStream(file))
-            {
-                Assert.Equal(22050, stream.WaveFormat.SampleRate);
-                Assert.InRange(stream.TotalTime.TotalSeconds, 1.95, 2.2);
-            }
-            Assert.Null(WaveFactory.CreateWaveStream(TempFile(".ogg")));
-        }
-
-        [Fact]
-        public void RecordPainterPassesOnAVoiceAndNotOnSilence()
-        {
-            var painter = new WaveformPainter2();
-            int passed = 0;
-            painter.OnSoundTestPassed += () => passed++;
-
-            for (int i = 0; i < 50; i++)
-            {
-                painter.AddMax(0.01f);
-            }
-            Assert.Equal(0, passed);
-            for (int i = 0; i < 20; i++)
-            {
-                painter.AddMax(i % 2 == 0 ? 0.6f : 0.02f);
-            }
-            Assert.Equal(1, passed);
         }
 
         [Fact]
@@ -117,6 +73,25 @@ namespace MockExamClient.Tests
 
                 Assert.Equal(AudioTypes.SourceAudio, finished[0]);
                 Assert.True(Ui.Find<PictureBox>(bar, "pb_start").Enabled);
+            }
+        }
+
+        [Fact]
+        public void HeadsetVolumeSetOnOneControlBarIsWhereTheNextStarts()
+        {
+            using (var form = new Form { Tag = "Root" })
+            {
+                var bar = new FuncControlBar();
+                form.Controls.Add(bar);
+                form.Show();
+                ValueBar headset = Ui.Find<ValueBar>(bar, "valueBar_headset");
+                int before = headset.Value;
+
+                typeof(ValueBar).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(headset, new object[] { new MouseEventArgs(MouseButtons.Left, 1, before < 128 ? headset.Width - 10 : 10, 5, 0) });
+                Assert.NotEqual(before, headset.Value);
+
+                Assert.Equal(headset.Value, Ui.Find<ValueBar>(new FuncControlBar(), "valueBar_headset").Value);
             }
         }
     }

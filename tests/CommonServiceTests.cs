@@ -17,5 +17,14 @@ namespace MockExamClient.Tests
             Assert.Equal("student1", CommonService.GetConfigValue("UID"));
             Assert.Equal("", CommonService.GetConfigValue("NoSuchKey" + Guid.NewGuid().ToString("N")));
         }
+
+        [Fact]
+        public void EveryMenuCodeMapsToATypeCode()
+        {
+            foreach (string typeCode in CommonService.TypeCodeDic.Values)
+            {
+                Enum.Parse(typeof(TypeCodes), typeCode);
+            }
+        }
     }
 }

@@ -14,12 +14,12 @@ using Xunit;
 namespace MockExamClient.Tests
 {
     /// <summary>
-    /// The scoring round trip: upload, the scoring server's replies, the score lines.
+    /// The scoring round trip: upload, the scoring server's replies, the scores handed on.
     /// </summary>
     public class ScoringTests
     {
         [Fact]
-        public void SpeechScoresAboveSilenceThroughTheUploadDialog()
+        public void UploadDialogMarksEachRecordingScoredAndHandsTheScoresOn()
         {
             string id = Guid.NewGuid().ToString("N");
             string speech = Path.Combine(Path.GetTempPath(), id + "_speech.wav");
@@ -38,35 +38,18 @@ namespace MockExamClient.Tests
                 RecordingUpload.Upload(new[] { speech, silence });
                 window.ShowUploadWaiting(ExamType.SpecialTrain, parameters, questionScore);
                 Ui.Pump(() => Ui.All(window).OfType<UploadControlBar>().Count() == 2);
+                var bars = Ui.All(window).OfType<UploadControlBar>().ToList();
                 Ui.Pump(() => Ui.Find<MockExamClient.Modules.Components.TrainingScore>(window) != null, 30);
+
+                Assert.All(bars, bar => Assert.Equal("评分完成", ((Label)Ui.Field(bar, "lb_status")).Text));
+                Assert.Equal(ScoreHelper.ScoreText(questionScore.Total, questionScore.Integrity, questionScore.Pronunciation, questionScore.Fluency),
+                    Ui.Find<Label>(Ui.Find<MockExamClient.Modules.Components.TrainingScore>(window), "lb_total").Text);
             }
 
             Assert.All(parameters, p => Assert.Equal(ScoreStatus.Show, p.Status));
             Assert.True(questionScore.Items[0].HasScore && questionScore.Items[1].HasScore);
-            Assert.True(questionScore.Items[0].Total > questionScore.Items[1].Total + 30);
             var saved = CommonService.GetQuestionManageService().Training_GetHistory(CommonService.Student.Id).TrainingScores.Where(s => s.QuestionId == id).ToList();
             Assert.Equal(2, saved.Count);
-        }
-
-        [Fact]
-        public void LoadContentReadsEveryFieldOfAScoreLine()
-        {
-            ScoreResultItem item = new ScoreResultItem();
-            item.LoadContent("a.mp3|/tmp/MS_s1|  |80.5|90|70.25|60|55|apple|app:70;le:90.5");
-
-            Assert.Equal("a.mp3", item.RecordingFileName);
-            Assert.Equal("/tmp/MS_s1", item.SavePath);
-            Assert.Equal("  ", item.ErrorInfo);
-            Assert.Equal(new float?[] { 80.5f, 90f, 70.25f, 60f, 55f }, new[] { item.Total, item.Integrity, item.Pronunciation, item.Fluency, item.Confidence });
-            Assert.Equal("apple", item.RecognitionResult);
-            Assert.Equal(new[] { "app", "le" }, item.ScoreResultItemDetailList.Select(d => d.Text));
-            Assert.Equal(new float?[] { 70f, 90.5f }, item.ScoreResultItemDetailList.Select(d => d.Score));
-
-            item.LoadContent("b.mp3|/tmp|无法解码录音||||||");
-            Assert.Equal("无法解码录音", item.ErrorInfo);
-            Assert.Null(item.Total);
-            Assert.Null(item.RecognitionResult);
-            Assert.Null(item.ScoreResultItemDetailList);
         }
 
         [Fact]

@@ -4,10 +4,8 @@ using System.Linq;
 using System.Windows.Forms;
 using MockExamClient.Modules.Common;
 using MockExamClient.Modules.Controls;
-using MockExamClient.MSQBService;
 using MockExamClient.QuestionManageService;
-using QuestionData.Common;
-using ScoreLibrary;
+using PaperItem = MockExamClient.Modules.Controls.PaperItem;
 using Xunit;
 
 namespace MockExamClient.Tests
@@ -17,29 +15,34 @@ namespace MockExamClient.Tests
     /// </summary>
     public class ScreenTests
     {
+        /// <summary>Opens the section in the main window and records every item of its first question.</summary>
+        private static Control recordFirstQuestion(MainForm window, string sectionId, string title, string code, string typeCode, Type screenType)
+        {
+            window.ShowSubContent(sectionId, title, code, typeCode);
+            Control screen = Ui.All(window).First(c => c.GetType() == screenType);
+            Ui.Pump(() => screen.Visible);
+            PictureBox start = Ui.Find<PictureBox>(screen, "pb_start");
+            foreach (string item in (List<string>)Ui.Field(screen, "items"))
+            {
+                Ui.Click(start);
+                Ui.Wait(300);
+                Ui.Click(start);
+                int before = (int)Ui.Field(screen, "itemIndex");
+                Ui.Pump(() => (int)Ui.Field(screen, "itemIndex") != before || Ui.Find<UploadWaiting>(window) != null);
+            }
+            return screen;
+        }
+
         [Theory]
         [InlineData("sec-FigureReadingTheWord", "看图读词", "FigureReadingTheWord", "FigureReadingTheWord", typeof(BasicTrain))]
-        [InlineData("sec-PhoneticSymbol", "国际音标", "PhoneticSymbol", "Ipa", typeof(IpaTrain))]
         [InlineData("sec-ParagraphReading", "段落朗读", "ParagraphReading", "ParagraphReading", typeof(SpecialTrain))]
         public void TrainingHandsOneParameterAndOneItemPerRecordingToScoring(string sectionId, string title, string code, string typeCode, Type screenType)
         {
             using (MainForm window = Ui.MainWindow())
             {
-                window.ShowSubContent(sectionId, title, code, typeCode);
-                Control screen = Ui.All(window).First(c => c.GetType() == screenType);
-                Ui.Pump(() => screen.Visible);
+                Control screen = recordFirstQuestion(window, sectionId, title, code, typeCode, screenType);
                 List<string> items = (List<string>)Ui.Field(screen, "items");
                 string detail = ((UnitQuestions[])Ui.Field(screen, "questions"))[0].Detail;
-                PictureBox start = Ui.Find<PictureBox>(screen, "pb_start");
-
-                foreach (string item in items)
-                {
-                    Ui.Click(start);
-                    Ui.Wait(300);
-                    Ui.Click(start);
-                    int before = (int)Ui.Field(screen, "itemIndex");
-                    Ui.Pump(() => (int)Ui.Field(screen, "itemIndex") != before || Ui.Find<UploadWaiting>(window) != null);
-                }
 
                 UploadWaiting uploadWaiting = Ui.Find<UploadWaiting>(window);
                 Assert.Equal(items, uploadWaiting.QuestionScore.Items.Select(item => item.QuestionTitle));
@@ -52,31 +55,69 @@ namespace MockExamClient.Tests
             }
         }
 
-        [Fact]
-        public void MockExamRunsThePaperAndSavesItUnderTheRegisteredTraining()
+        [Theory]
+        [InlineData("sec-FigureReadingTheWord", "看图读词", "FigureReadingTheWord", "FigureReadingTheWord", typeof(BasicTrain))]
+        [InlineData("sec-PhoneticSymbol", "国际音标", "PhoneticSymbol", "Ipa", typeof(IpaTrain))]
+        public void TheInnerScoreShowsOnTheTrainingScreen(string sectionId, string title, string code, string typeCode, Type screenType)
         {
-            MsPaper paper = CommonService.GetMSQBService().QueryPaperForObject("paper-h1", StringUtil.AutoEncrypt());
-            foreach (MsQuestion question in paper.Questions)
-            {
-                question.Audio = null;
-                question.PrepareTime = question.AnswerTime = 1;
-            }
-            Training training = new Training { PaperId = paper.Id, StudentId = "exam-" + Guid.NewGuid().ToString("N"), Description = paper.Name };
             using (MainForm window = Ui.MainWindow())
             {
-                window.ShowMockExamWaiting();
-                window.ShowMockExam(paper, training);
-                Ui.Pump(() => Ui.Find<UploadWaiting>(window) != null, 30);
+                Control screen = recordFirstQuestion(window, sectionId, title, code, typeCode, screenType);
+                Label score = Ui.Find<Label>(screen, "lb_score");
+                Ui.Pump(() => score.Text.StartsWith("评分结果"), 30);
+
+                int items = ((List<string>)Ui.Field(screen, "items")).Count;
+                Assert.Equal(items, score.Text.Split(new[] { "分（完整度" }, StringSplitOptions.None).Length - 1);
+                Assert.Null(Ui.Find<UploadWaiting>(window));
+            }
+        }
+
+        [Fact]
+        public void TrainingScoreScreenListsEachItemAndGoesBackToSpecialTraining()
+        {
+            using (MainForm window = Ui.MainWindow())
+            {
+                Control screen = recordFirstQuestion(window, "sec-CommunicativeUse", "话题交际", "CommunicativeUse", "CommunicativeUse", typeof(SpecialTrain));
+                int items = ((List<string>)Ui.Field(screen, "items")).Count;
+                Ui.Pump(() => Ui.Find<Modules.Components.TrainingScore>(window) != null && Ui.Find<Modules.Components.TrainingScore>(window).Visible, 30);
+
+                var trainingScore = Ui.Find<Modules.Components.TrainingScore>(window);
+                Assert.False(screen.Visible);
+                Assert.Equal(items, Ui.Find<ScoreDetail>(trainingScore).Controls.OfType<PictureBox>().Count(row => row.Visible));
+
+                Ui.Click(Ui.Find<CommonButton>(trainingScore, "btn_back"));
+                Assert.True(screen.Visible);
+                Assert.False(trainingScore.Visible);
+            }
+        }
+
+        [Fact]
+        public void AChosenPaperCountsDownToTheMockExamWhichSavesItUnderItsTraining()
+        {
+            using (MainForm window = Ui.MainWindow())
+            {
+                window.ShowSubContent("sec-SimulationQuestions", "模拟考场", "SimulationQuestions", "MockPaper");
+                Ui.Pump(() => Ui.Find<PaperItem>(window) != null);
+                Ui.Click(Ui.Find<Label>(Ui.Find<PaperItem>(window)));
+                MockExamWaiting mockExamWaiting = Ui.Find<MockExamWaiting>(window);
+                Label countdown = Ui.Find<Label>(mockExamWaiting, "label_time");
+                Ui.Pump(() => countdown.Visible);
+                Ui.Pump(() => Ui.Find<MockExam>(window) != null);
+
+                MockExam mockExam = Ui.Find<MockExam>(window);
+                Training training = (Training)Ui.Field(mockExam, "training");
+                MSQBService.MsPaper paper = (MSQBService.MsPaper)Ui.Field(mockExam, "paper");
+                Assert.Equal("paper-m1", training.PaperId);
+                Assert.False(mockExamWaiting.Visible);
+                Ui.Pump(() => Ui.Find<UploadWaiting>(window) != null, 90);
 
                 UploadWaiting uploadWaiting = Ui.Find<UploadWaiting>(window);
                 var paperItems = uploadWaiting.PaperScore.ListQuestionScore.SelectMany(q => q.Items).ToList();
                 Assert.Equal(paper.Questions.Length, uploadWaiting.PaperScore.ListQuestionScore.Count);
                 Assert.Equal(uploadWaiting.ListScoreParameter.Select(p => p.RecordingFileName), paperItems.Select(item => item.RecordingFileName));
-                Assert.False(string.IsNullOrEmpty(training.Id));
 
                 Ui.Pump(() => Ui.Find<ExamScore>(window) != null && Ui.Find<ExamScore>(window).Visible, 40);
-                Training saved = CommonService.GetQuestionManageService().Training_GetHistory(training.StudentId).Trainings.Single();
-                Assert.Equal(training.Id, saved.Id);
+                Training saved = CommonService.GetQuestionManageService().Training_GetHistory(training.StudentId).Trainings.Single(t => t.Id == training.Id);
                 Assert.Equal(paperItems.Count, saved.TrainingScoreList.Length);
                 Assert.True(saved.Score > 0);
             }
