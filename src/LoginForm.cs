@@ -102,17 +102,7 @@ namespace MockExamClient
                 return;
             }
             //当前产品(FuncConfig["Login"])须有剩余使用期限
-            Product product = null;
-            if (student.Products != null)
-            {
-                foreach (Product item in student.Products)
-                {
-                    if (item.ProductCode.Equals(CommonService.FuncConfig["Login"]))
-                    {
-                        product = item;
-                    }
-                }
-            }
+            Product product = student.Products == null ? null : CommonService.GetLoginProduct(student);
             if (product == null || product.RemainingDays <= 0)
             {
                 lb_status.Text = "该账号的使用期限已到，无法登录。";

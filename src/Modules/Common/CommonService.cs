@@ -537,6 +537,22 @@ namespace MockExamClient.Modules.Common
 
         #region 剩余使用期限
         /// <summary>
+        /// 学生的当前产品(FuncConfig["Login"])；多个匹配时取最后一个，没有时为null
+        /// </summary>
+        public static SystemManageService.Product GetLoginProduct(SystemManageService.Student student)
+        {
+            SystemManageService.Product loginProduct = null;
+            foreach (SystemManageService.Product Product in student.Products)
+            {
+                if (Product.ProductCode.Equals(FuncConfig["Login"]))
+                {
+                    loginProduct = Product;
+                }
+            }
+            return loginProduct;
+        }
+
+        /// <summary>
         /// 获取剩余使用期限
         /// </summary>
         /// <returns></returns>
@@ -547,13 +563,11 @@ namespace MockExamClient.Modules.Common
             String remainingDays = "";
             // Throws if no student is logged in. If several products match, the last one wins; if
             // none match, the result is "".
-            foreach (SystemManageService.Product Product in CommonService.Student.Products)
+            SystemManageService.Product Product = GetLoginProduct(CommonService.Student);
+            if (Product != null)
             {
-                if (Product.ProductCode.Equals(FuncConfig["Login"]))
-                {
-                    // Adds a space before the unit, e.g. 30 becomes "30 天".
-                    remainingDays = Product.RemainingDays + "\x0020" + "天";
-                }
+                // Adds a space before the unit, e.g. 30 becomes "30 天".
+                remainingDays = Product.RemainingDays + "\x0020" + "天";
             }
 
             return remainingDays;
