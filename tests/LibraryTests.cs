@@ -24,6 +24,7 @@ namespace MockExamClient.Tests
             Assert.Equal(new object[] { "ship", "#FF0000", "0,1" }, new[] { back["sentence"], back["color"], back["indexs"] });
             Assert.Equal("ship", Mdl_WordTraining.XmlStringToString(xml));
             Assert.Equal("not xml", Mdl_WordTraining.XmlStringToString("not xml"));
+            Assert.Equal("<b>ship</b>", Mdl_WordTraining.XmlStringToString("<b>ship</b>"));
             Assert.Null(Mdl_WordTraining.XmlStringToListHashtable(null));
         }
 

@@ -66,7 +66,7 @@ namespace MockExamClient.QuestionTemplate.Template
                 StringBuilder sb = new StringBuilder();
                 MockExamClient.QuestionManageService.TopicAttribute[] topicAttrs = MockExamClient.Modules.Common.CommonService.GetQuestionManageService().TopicAttribute_GetFormList(topicId);
                 // The first attribute is read as the image, the second as the pronunciation points
-                // and the third as the corrections, so at least three entries are expected.
+                // and the third as the corrections; a part the topic does not have stays blank.
                 if (topicAttrs != null && topicAttrs.Length > 0)
                 {
                     string imgUrl = SaveImage(topicAttrs[0].Accessories.FileData, topicAttrs[0].Accessories.SourceFileName);
@@ -79,11 +79,11 @@ namespace MockExamClient.QuestionTemplate.Template
                     }
                     sb.Append("</td>");
                     sb.Append("<td class=\"p_content\"><div id=\"p_content\"><div class=\"p_tag\">发音要点</div>");
-                    sb.Append("<div class=\"p_point\">" + topicAttrs[1].Value + "</div>");
+                    sb.Append("<div class=\"p_point\">" + (topicAttrs.Length > 1 ? topicAttrs[1].Value : "") + "</div>");
                     sb.Append("<div class=\"p_tag\">超强纠错</div>");
                     // Line breaks in the corrections text are turned into HTML breaks so they show
                     // as separate lines.
-                    sb.Append("<div class=\"p_point\">" + topicAttrs[2].Value.Replace("\n", "</br>") + "</div></div>");
+                    sb.Append("<div class=\"p_point\">" + (topicAttrs.Length > 2 ? topicAttrs[2].Value.Replace("\n", "</br>") : "") + "</div></div>");
                     sb.Append("<div id=\"p_bottom\"><!--点击进入图标--></div>");
                     sb.Append("</td></tr></table>");
                 }

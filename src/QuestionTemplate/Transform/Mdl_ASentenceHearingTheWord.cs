@@ -59,6 +59,10 @@ namespace MockExamClient.QuestionTemplate.Transform
             List<string> listString = new List<string>();
 
             XmlNode xmlRoot = xmlDoc.SelectSingleNode("r");
+            if (xmlRoot == null)
+            {
+                return null;
+            }
             XmlNodeList nodeList = xmlRoot.ChildNodes;
 
             for (int i = 0; i < nodeList.Count; i++)
@@ -91,12 +95,16 @@ namespace MockExamClient.QuestionTemplate.Transform
             }
 
             XmlNode xmlRoot = xmlDoc.SelectSingleNode("r");
+            if (xmlRoot == null)
+            {
+                return xmlString;
+            }
             XmlNodeList nodeList = xmlRoot.ChildNodes;
 
             // Words are joined with "/", e.g. "apple" and "pear" give "apple/pear".
             for (int i = 0; i < nodeList.Count; i++)
             {
-                if (sb.Length > 0)
+                if (i > 0)
                 {
                     sb.Append("/");
                 }

@@ -75,6 +75,10 @@ namespace MockExamClient.QuestionTemplate.Transform
             }
 
             XmlNode xmlRoot = xmlDoc.SelectSingleNode("r");
+            if (xmlRoot == null)
+            {
+                return xmlString;
+            }
             XmlNodeList nodeList = xmlRoot.ChildNodes;
 
             // Only the first child of r is read; an r with no children makes Item(0) null and this
@@ -111,6 +115,10 @@ namespace MockExamClient.QuestionTemplate.Transform
             }
 
             XmlNode xmlRoot = xmlDoc.SelectSingleNode("r");
+            if (xmlRoot == null)
+            {
+                return null;
+            }
             XmlNodeList nodeList = xmlRoot.ChildNodes;
             string type = (nodeList.Item(0) as XmlElement).GetAttribute("t");
             // A missing t attribute reads as an empty string, so "2" is the default type, e.g.

@@ -125,8 +125,12 @@ namespace MockExamClient.QuestionTemplate.Transform
                 return xmlString;
             }
 
-            // A document whose root is not r makes xmlRoot null and the next line throws.
+            // A document whose root is not r comes back as it is, like text that is not XML.
             XmlNode xmlRoot = xmlDoc.SelectSingleNode("r");
+            if (xmlRoot == null)
+            {
+                return xmlString;
+            }
             XmlNodeList nodeList = xmlRoot.ChildNodes;
 
             for (int i = 0; i < nodeList.Count; i++)
@@ -206,6 +210,10 @@ namespace MockExamClient.QuestionTemplate.Transform
             }
 
             XmlNode xmlRoot = xmlDoc.SelectSingleNode("r");
+            if (xmlRoot == null)
+            {
+                return null;
+            }
             XmlNodeList nodeList = xmlRoot.ChildNodes;
             // Parses the same string a second time to read tm; any value other than "s", including
             // empty, is taken as paragraph mode.

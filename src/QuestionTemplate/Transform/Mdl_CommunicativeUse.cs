@@ -62,6 +62,10 @@ namespace MockExamClient.QuestionTemplate.Transform
             }
 
             XmlNode xmlRoot = xmlDoc.SelectSingleNode("r");
+            if (xmlRoot == null)
+            {
+                return xmlString;
+            }
             XmlNodeList nodeList = xmlRoot.ChildNodes;
             for (int i = 0; i < nodeList.Count; i++)
             {
@@ -164,6 +168,10 @@ namespace MockExamClient.QuestionTemplate.Transform
             }
 
             XmlNode xmlRoot = xmlDoc.SelectSingleNode("r");
+            if (xmlRoot == null)
+            {
+                return null;
+            }
             XmlNodeList nodeList = xmlRoot.ChildNodes;
             for (int i = 0; i < nodeList.Count; i++)
             {

@@ -53,6 +53,10 @@ namespace MockExamClient.QuestionTemplate.Transform
             List<string> listString = new List<string>();
 
             XmlNode xmlRoot = xmlDoc.SelectSingleNode("r");
+            if (xmlRoot == null)
+            {
+                return new List<string>() { xmlString };
+            }
             XmlNodeList nodeList = xmlRoot.ChildNodes;
 
             for (int i = 0; i < nodeList.Count; i++)
@@ -83,12 +87,16 @@ namespace MockExamClient.QuestionTemplate.Transform
             }
 
             XmlNode xmlRoot = xmlDoc.SelectSingleNode("r");
+            if (xmlRoot == null)
+            {
+                return xmlString;
+            }
             XmlNodeList nodeList = xmlRoot.ChildNodes;
 
             // Items are joined with "/", e.g. "cat" and "dog" give "cat/dog".
             for (int i = 0; i < nodeList.Count; i++)
             {
-                if (sb.Length > 0)
+                if (i > 0)
                 {
                     sb.Append("/");
                 }

@@ -217,6 +217,10 @@ namespace MockExamClient.QuestionTemplate.Transform
                 return xmlString;
             }
             XmlNode root = doc.SelectSingleNode("r");
+            if (root == null)
+            {
+                return xmlString;
+            }
             // ChildNodes includes comments and whitespace nodes if present, and each is treated as
             // a paragraph.
             XmlNodeList pCol = root.ChildNodes;
@@ -302,6 +306,10 @@ namespace MockExamClient.QuestionTemplate.Transform
                 return null;
             }
             XmlNode root = doc.SelectSingleNode("r");
+            if (root == null)
+            {
+                return null;
+            }
             XmlNodeList pCol = root.ChildNodes;
 
             // Parses the string a second time to read tm; any value other than "s", including an

@@ -206,6 +206,10 @@ namespace MockExamClient.QuestionTemplate.Transform
                 return xmlString;
             }
             XmlNode root = doc.SelectSingleNode("r");
+            if (root == null)
+            {
+                return xmlString;
+            }
             XmlNodeList pCol = root.ChildNodes;
             for (int i = 0; i < pCol.Count; i++)
             {
@@ -288,6 +292,10 @@ namespace MockExamClient.QuestionTemplate.Transform
                 return null;
             }
             XmlNode root = doc.SelectSingleNode("r");
+            if (root == null)
+            {
+                return null;
+            }
             XmlNodeList pCol = root.ChildNodes;
 
             // Any tm other than "s", including absent, is handled as paragraph mode.

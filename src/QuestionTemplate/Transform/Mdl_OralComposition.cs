@@ -74,6 +74,10 @@ namespace MockExamClient.QuestionTemplate.Transform
                 return xmlString;
             }
             XmlNode root = doc.SelectSingleNode("r");
+            if (root == null)
+            {
+                return xmlString;
+            }
             // Sentences are joined with no separator, so "a" and "b" give "ab".
             XmlNodeList sCol = root.ChildNodes;
             for (int i = 0; i < sCol.Count; i++)
@@ -111,6 +115,10 @@ namespace MockExamClient.QuestionTemplate.Transform
                 return null;
             }
             XmlNode root = doc.SelectSingleNode("r");
+            if (root == null)
+            {
+                return null;
+            }
             XmlNodeList sCol = root.ChildNodes;
             for (int i = 0; i < sCol.Count; i++)
             {

@@ -185,6 +185,10 @@ namespace MockExamClient.QuestionTemplate.Transform
                 return xmlString;
             }
             XmlNode root = doc.SelectSingleNode("r");
+            if (root == null)
+            {
+                return xmlString;
+            }
             XmlNodeList pCol = root.ChildNodes;
             for (int i = 0; i < pCol.Count; i++)
             {
@@ -265,6 +269,10 @@ namespace MockExamClient.QuestionTemplate.Transform
                 return null;
             }
             XmlNode root = doc.SelectSingleNode("r");
+            if (root == null)
+            {
+                return null;
+            }
             XmlNodeList pCol = root.ChildNodes;
             // Any tm other than "s", including absent, gives one joined answer per paragraph.
             string testMode = Mdl_ParagraphReading.GetTestMode(xmlString);

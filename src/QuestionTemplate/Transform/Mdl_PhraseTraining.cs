@@ -107,6 +107,10 @@ namespace MockExamClient.QuestionTemplate.Transform
                 return xmlString;
             }
             XmlNode root = doc.SelectSingleNode("r");
+            if (root == null)
+            {
+                return xmlString;
+            }
             XmlNodeList iCol = root.ChildNodes;
             // Only the first child's text is returned; further <s> elements are ignored.
             XmlElement xeItem = iCol.Item(0) as XmlElement;

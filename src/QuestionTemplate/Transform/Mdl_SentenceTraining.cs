@@ -87,6 +87,7 @@ namespace MockExamClient.QuestionTemplate.Transform
                 return xmlString;
             }
             XmlNode root = xml.SelectSingleNode("r");
+            if (root == null) return xmlString;
             XmlNodeList items = root.ChildNodes;
             XmlElement node = items.Item(0) as XmlElement;
             string word = node.InnerText;

@@ -130,6 +130,7 @@ namespace MockExamClient.QuestionTemplate.Transform
             // Joins every sentence of every paragraph with no separator, so paragraphs
             // {"A.","B."},{"C."} give "A.B.C.".
             XmlNode root = xml.SelectSingleNode("r");
+            if (root == null) return xmlString;
             XmlNodeList paragraphs = root.ChildNodes;
 
             for (int i = 0; i < paragraphs.Count; i++)
@@ -214,6 +215,7 @@ namespace MockExamClient.QuestionTemplate.Transform
                 return null;
             }
             XmlNode root = xml.SelectSingleNode("r");
+            if (root == null) return null;
             XmlNodeList paragraphs = root.ChildNodes;
 
             // Parses the same string a second time just to read tm.
