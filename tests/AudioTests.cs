@@ -56,6 +56,29 @@ namespace MockExamClient.Tests
         }
 
         [Fact]
+        public void RecordingThatCannotOpenItsFileFailsAndTheNextStartRecords()
+        {
+            using (var form = new Form())
+            {
+                var bar = new FuncControlBar();
+                form.Controls.Add(bar);
+                form.Show();
+                int failed = 0, started = 0, finished = 0;
+                bar.OnRecordingFailed += () => failed++;
+                bar.OnRecordingStarted += () => started++;
+                bar.OnRecordingFinished += () => finished++;
+
+                bar.StartRecording(Path.Combine(TempFile(""), "a.mp3"));
+                Assert.Equal(1, failed);
+
+                bar.StartRecording(TempFile(".mp3"));
+                Assert.Equal(1, started);
+                bar.StopRecording();
+                Ui.Pump(() => finished == 1);
+            }
+        }
+
+        [Fact]
         public void DeviceTestPlaysItsSourceToTheEndAndGivesStartBack()
         {
             using (var form = new Form { Tag = "Root" })

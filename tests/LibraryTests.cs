@@ -105,11 +105,16 @@ namespace MockExamClient.Tests
                 CommonTextBox account = new CommonTextBox { Required = true, Title = "账号" };
                 CommonTextBox password = new CommonTextBox { Required = true, Title = "密码", PasswordChar = '*' };
                 CommonTextBox count = new CommonTextBox { TextBoxType = CommonTextBoxType.Integer, CheckValueRange = true, MinValue = 1, MaxValue = 10 };
+                CommonTextBox rate = new CommonTextBox { TextBoxType = CommonTextBoxType.Float };
                 form.Controls.Add(account);
                 form.Controls.Add(password);
                 form.Controls.Add(count);
+                form.Controls.Add(rate);
                 form.Show();
+                System.Reflection.MethodInfo keyPress = typeof(TextBox).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
 
+                account.Text = "s";
+                account.Text = "";
                 Assert.False(account.Validate());
                 Assert.Equal("[请输入账号]", account.Text);
                 account.Text = "student1";
@@ -118,14 +123,64 @@ namespace MockExamClient.Tests
                 Assert.False(password.Validate());
                 Assert.Equal((char)0, password.PasswordChar);
                 password.Text = "";
-                typeof(TextBox).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(password, new object[] { new KeyPressEventArgs('1') });
+                keyPress.Invoke(password, new object[] { new KeyPressEventArgs('1') });
                 Assert.Equal('*', password.PasswordChar);
 
                 count.Text = "5";
                 Assert.True(count.Validate());
                 count.Text = "11";
                 Assert.False(count.Validate());
+
+                // Backspace over a selection only deletes it, in a number box as in a float box.
+                foreach (CommonTextBox number in new[] { count, rate })
+                {
+                    number.Text = "15";
+                    number.Select(1, 1);
+                    KeyPressEventArgs backspace = new KeyPressEventArgs('\b');
+                    keyPress.Invoke(number, new object[] { backspace });
+                    Assert.False(backspace.Handled);
+                }
             }
+        }
+
+        [Fact]
+        public void BasePictureBoxPaintsItsParentImageFromItsOffsetUnderTheRoot()
+        {
+            Bitmap parentImage = new Bitmap(20, 100);
+            for (int y = 0; y < parentImage.Height; y++)
+            {
+                for (int x = 0; x < parentImage.Width; x++)
+                {
+                    parentImage.SetPixel(x, y, Color.FromArgb(y * 2, 0, 0));
+                }
+            }
+            using (Form form = new Form())
+            {
+                Panel root = new Panel { Tag = "Root", Size = new Size(100, 100) };
+                Panel inner = new Panel { Location = new Point(0, 20), Size = new Size(100, 50) };
+                BasePictureBox nested = new BasePictureBox { Location = new Point(0, 5), Size = new Size(10, 10), ParentBackImage = parentImage };
+                BasePictureBox rootless = new BasePictureBox { Location = new Point(0, 8), Size = new Size(10, 10), ParentBackImage = parentImage };
+                inner.Controls.Add(nested);
+                root.Controls.Add(inner);
+                form.Controls.Add(root);
+                form.Controls.Add(rootless);
+
+                // Row 2 of the box lies at 20 + 5 + 2 = 27 under the root.
+                Assert.Equal(Color.FromArgb(54, 0, 0).ToArgb(), paintBackground(nested).GetPixel(2, 2).ToArgb());
+                // With no root above it, the box takes its offset within the form.
+                Assert.Equal(Color.FromArgb(20, 0, 0).ToArgb(), paintBackground(rootless).GetPixel(2, 2).ToArgb());
+            }
+        }
+
+        private static Bitmap paintBackground(Control box)
+        {
+            Bitmap bitmap = new Bitmap(box.Width, box.Height);
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                typeof(BasePictureBox).GetMethod("OnPaintBackground", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(box, new object[] { new PaintEventArgs(g, new Rectangle(Point.Empty, box.Size)) });
+            }
+            return bitmap;
         }
 
         [Fact]

@@ -40,7 +40,8 @@ namespace MockExamClient.Modules.Common
             {
                 g.Clear(Color.Transparent);
                 int deltaHeight = rootLocation.Y;
-                if (ParentBackImage != null)
+                // Below the parent image there is nothing to copy, so the box takes the parent colour.
+                if (ParentBackImage != null && deltaHeight < ParentBackImage.Height)
                 {
                     g.Clear(Color.FromArgb(255,255,255));
                     Rectangle srcRect, destRect;
@@ -78,13 +79,15 @@ namespace MockExamClient.Modules.Common
 
         private void getRootLocation(Control ctl, ref Point rootLocation)
         {
-            // Walks up the parents until one whose Tag is "Root"; throws if the chain ends without
-            // one, since Parent becomes null.
+            // Walks up the parents until one whose Tag is "Root", adding the offset of each level;
+            // where the chain ends without one, the offset within the top-level control is used.
+            if (ctl.Parent == null)
+            {
+                return;
+            }
+            rootLocation += new Size(ctl.Left, ctl.Top);
             if (ctl.Parent.Tag != null && ctl.Parent.Tag.ToString() == "Root")
             {
-                // Only the offset of the control directly under the root is added, not the sum of
-                // all nested offsets.
-                rootLocation += new Size(ctl.Left, ctl.Top);
                 return;
             }
 

@@ -140,8 +140,8 @@ namespace MockExamClient.Modules.Common
         #endregion
 
         /// <summary>
-        /// Holds the first non-empty Text the box ever had; leaving with an error restores this
-        /// value.
+        /// Holds the first non-empty Text the box ever had, and for a required String box the
+        /// prompt once it is shown; leaving with an error restores this value.
         /// </summary>
         string initText = "";
 
@@ -413,8 +413,8 @@ namespace MockExamClient.Modules.Common
             else
             {
                 // Builds the text as it would be after the key replaces the selection, so the
-                // check sees the result of the keystroke.
-                temp = this.Text.Substring(0, this.SelectionStart) + ch.ToString().ToLower() + this.Text.Substring(this.SelectionStart + this.SelectionLength);
+                // check sees the result of the keystroke; backspace only deletes the selection.
+                temp = this.Text.Substring(0, this.SelectionStart) + (ch == 8 ? "" : ch.ToString().ToLower()) + this.Text.Substring(this.SelectionStart + this.SelectionLength);
             }
             // A single character is always allowed, so a lone "-" or "." can be typed and is then
             // caught when the field loses focus.
@@ -529,7 +529,7 @@ namespace MockExamClient.Modules.Common
             }
             else
             {
-                temp = this.Text.Substring(0, this.SelectionStart) + ch.ToString().ToLower() + this.Text.Substring(this.SelectionStart + this.SelectionLength);
+                temp = this.Text.Substring(0, this.SelectionStart) + (ch == 8 ? "" : ch.ToString().ToLower()) + this.Text.Substring(this.SelectionStart + this.SelectionLength);
             }
             if (temp.Length > 1)
             {
@@ -628,7 +628,9 @@ namespace MockExamClient.Modules.Common
                 }
                 if (this.Text == string.Empty)
                 {
-                    alarmInfo = this.Text = "[请输入" + Title + "]";
+                    // The prompt also becomes the restore value, so text typed before it and
+                    // then cleared does not come back.
+                    alarmInfo = initText = this.Text = "[请输入" + Title + "]";
                     this.ForeColor = Color.FromArgb(255, 128, 0);
                 }
                 else

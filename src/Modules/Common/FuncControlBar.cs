@@ -120,6 +120,9 @@ namespace MockExamClient.Modules.Common
             InitializeComponent();
             // Matches the designer size of 965 by 111.
             this.MinimumSize = new Size(965, 111);
+            // ParentBackImage of the bars is this control's background, so their slice of it is
+            // taken from their offset within this control.
+            this.Tag = "Root";
             this.bindEvents();
             // Tags must be non-null strings, because the handlers call Tag.ToString(). "" marks a
             // button as idle.
@@ -832,6 +835,9 @@ namespace MockExamClient.Modules.Common
                 }
                 catch
                 {
+                    // Releases the device and any writer already made, so the next start is not
+                    // blocked by the waveIn null check.
+                    closeWaveIn();
                     if (OnRecordingFailed != null)
                     {
                         OnRecordingFailed();
@@ -873,9 +879,10 @@ namespace MockExamClient.Modules.Common
             }
             //绘制波形图
             //将音频字节转成short数组
-            int shortCount = e.Buffer.Length / sizeof(short);
+            // Only the first BytesRecorded bytes of the buffer hold this capture.
+            int shortCount = e.BytesRecorded / sizeof(short);
             short[] sampleData = new short[shortCount];
-            Buffer.BlockCopy(e.Buffer, 0, sampleData, 0, e.Buffer.Length);
+            Buffer.BlockCopy(e.Buffer, 0, sampleData, 0, e.BytesRecorded);
 
             int index = 0;
             while (index < shortCount)
@@ -1720,6 +1727,13 @@ namespace MockExamClient.Modules.Common
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                // The output device and its stream are closed here; a running recording is
+                // stopped, and waveIn_RecordingStopped releases the input device and the writer.
+                closeWaveOut();
+                StopRecording();
             }
             base.Dispose(disposing);
         }
