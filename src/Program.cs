@@ -41,14 +41,21 @@ namespace MockExamClient
                 + @"\MockExamClient\temp";
             if (Directory.Exists(tempDir))
             {
-                // Deletes the whole temp folder recursively at every start; this throws if a file
-                // inside is locked.
-                Directory.Delete(tempDir,true);
+                // Deletes the whole temp folder recursively at every start; a locked file inside
+                // stays, and the start goes on.
+                try
+                {
+                    Directory.Delete(tempDir,true);
+                }
+                catch (IOException)
+                {
+                }
             }
 
             mre[0] = new ManualResetEvent(false);
             Thread welcomeThread = new Thread(ThreadWelcome);
             welcomeThread.IsBackground = true;
+            welcomeThread.SetApartmentState(ApartmentState.STA);
             welcomeThread.Start();
             Thread.Sleep(1000);//避免弹出的窗体乱像
             Thread loginThread = new Thread(ThreadLogin);
@@ -79,6 +86,7 @@ namespace MockExamClient
         {
             welcomeForm = new WelcomeForm();
             welcomeForm.ShowInTaskbar = false;
+            welcomeForm.Load += delegate { welcomeLoaded.Set(); };
             Application.Run(welcomeForm);
         }
         /// <summary>
@@ -87,14 +95,20 @@ namespace MockExamClient
         static void ThreadLogin()
         {
             loginForm = new LoginForm(mre[0]);
-            // Reads welcomeForm from another thread, so the welcome thread must have created it
-            // first; the one-second sleep before this thread starts is what orders them.
+            // Reads welcomeForm from another thread, so this waits until the welcome thread has
+            // created and loaded it; the one-second sleep alone does not order them.
+            welcomeLoaded.WaitOne();
             loginForm.OnLoadComplete += new LoadComplete(welcomeForm.CustomClose);
             loginForm.OnLogined += new onLogined(loginForm_OnLogined);
             Application.Run(loginForm);
         }
 
         static ManualResetEvent[] mre = new ManualResetEvent[1];
+
+        /// <summary>
+        /// 欢迎界面已加载
+        /// </summary>
+        static ManualResetEvent welcomeLoaded = new ManualResetEvent(false);
 
         static bool flag = false;
         static void loginForm_OnLogined(Student _student)

@@ -23,19 +23,26 @@ namespace MockExamClient.Tests
             Type program = typeof(MainForm).Assembly.GetType("MockExamClient.Program");
             ManualResetEvent[] mre = (ManualResetEvent[])program.GetField("mre", flags).GetValue(null);
             mre[0] = new ManualResetEvent(false);
+            Exception failure = null;
             Func<string, Thread> formThread = name =>
             {
-                Thread thread = new Thread(() => program.GetMethod(name, flags).Invoke(null, null)) { IsBackground = true };
+                Thread thread = new Thread(() =>
+                {
+                    try { program.GetMethod(name, flags).Invoke(null, null); }
+                    catch (Exception ex) { failure = ex; }
+                }) { IsBackground = true };
                 thread.SetApartmentState(ApartmentState.STA);
                 thread.Start();
                 return thread;
             };
 
-            Thread welcomeThread = formThread("ThreadWelcome");
-            Ui.Pump(() => program.GetField("welcomeForm", flags).GetValue(null) is WelcomeForm welcome && welcome.IsHandleCreated);
+            // The login thread may start before the welcome form exists, as on a slow start.
             formThread("ThreadLogin");
+            Ui.Wait(1500);
+            Thread welcomeThread = formThread("ThreadWelcome");
 
-            Assert.True(welcomeThread.Join(20000), "the welcome form stayed open");
+            Ui.Pump(() => !welcomeThread.IsAlive || failure != null);
+            Assert.Null(failure);
             ((LoginForm)program.GetField("loginForm", flags).GetValue(null)).CustomClose();
             Assert.True(mre[0].WaitOne(10000));
         }
