@@ -72,6 +72,17 @@ namespace MockExamClient.Tests
                 received.Invoke(uploadWaiting, new object[] { new ProtocolServerPackage { Head = "^ReturnScore", Body = "a.mp3|p||80|||||\r\nzzz.mp3|p||80|||||\r\n" } });
                 Assert.Equal(new[] { ScoreStatus.Show, ScoreStatus.Upload }, new[] { a.Status, b.Status });
                 uploadWaiting.Reset();
+
+                // A new round after Reset reads replies again and polls for the rest.
+                SystemManageService.AudioTransfer server = CommonService.GetSystemManageService().GetEnableConn(QuestionData.Common.StringUtil.AutoEncrypt())[0];
+                CommonService.FileUploadIp = server.ServerIp;
+                CommonService.FileUploadPort = Convert.ToInt32(server.Port);
+                var c = new ScoreParameter { RecordingFileName = "c.mp3" };
+                var d = new ScoreParameter { RecordingFileName = "d.mp3" };
+                uploadWaiting.ListScoreParameter = new[] { c, d }.ToList();
+                uploadWaiting.Start();
+                received.Invoke(uploadWaiting, new object[] { new ProtocolServerPackage { Head = "^ReturnScore", Body = "c.mp3|p||80|||||\r\n" } });
+                Assert.Equal(new[] { ScoreStatus.Show, ScoreStatus.Upload }, new[] { c.Status, d.Status });
             }
         }
     }

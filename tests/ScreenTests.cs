@@ -1,10 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using MockExamClient.Modules.Common;
 using MockExamClient.Modules.Controls;
+using MockExamClient.Modules.Score;
 using MockExamClient.QuestionManageService;
+using ScoreLibrary;
+using SocketPackage.Model;
 using PaperItem = MockExamClient.Modules.Controls.PaperItem;
 using Xunit;
 
@@ -120,6 +125,50 @@ namespace MockExamClient.Tests
                 Training saved = CommonService.GetQuestionManageService().Training_GetHistory(training.StudentId).Trainings.Single(t => t.Id == training.Id);
                 Assert.Equal(paperItems.Count, saved.TrainingScoreList.Length);
                 Assert.True(saved.Score > 0);
+
+                // A part of the score page that is uncovered again gets its background back.
+                ScorePage page = Ui.Find<ScorePage>(Ui.Find<ExamScore>(window));
+                using (Bitmap bitmap = new Bitmap(page.Width, page.Height))
+                using (Graphics g = Graphics.FromImage(bitmap))
+                {
+                    Rectangle part = new Rectangle(page.Width / 2, page.Height / 2, 20, 20);
+                    g.SetClip(part);
+                    typeof(ScorePage).GetMethod("OnPaintBackground", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { new PaintEventArgs(g, part) });
+                    Assert.Equal(Color.White.ToArgb(), bitmap.GetPixel(part.X + 10, part.Y + 10).ToArgb());
+                }
+
+                // A round in which no recording gets a score keeps the paper's dimensions at zero,
+                // and a save that the server refuses is reported before the score page opens.
+                var unscored = new[] { "a.mp3", "b.mp3" }.Select(name => new ScoreParameter { CoreTypeName = "朗读", RecordingFileName = Guid.NewGuid().ToString("N") + name }).ToList();
+                PaperScore unscoredPaper = new PaperScore();
+                unscoredPaper.ListQuestionScore.Add(new QuestionScore());
+                unscored.ForEach(p => unscoredPaper.ListQuestionScore[0].Items.Add(new ItemScore()));
+                string caption = null;
+                using (Timer answer = new Timer { Interval = 100 })
+                {
+                    answer.Tick += (sender, e) =>
+                    {
+                        Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                        if (box != null)
+                        {
+                            caption = box.Text;
+                            box.Close();
+                        }
+                    };
+                    answer.Start();
+                    window.ShowUploadWaiting(ExamType.MockExam, unscored, unscoredPaper, new Training { Id = "unregistered", StudentId = training.StudentId });
+                    typeof(UploadWaiting).GetMethod("socketClient_onReceived", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ui.Find<UploadWaiting>(window),
+                        new object[] { new ProtocolServerPackage { Head = "^ReturnScore", Body = string.Concat(unscored.Select(p => p.RecordingFileName + "|p|无声|||||||\r\n")) } });
+                    Ui.Pump(() => caption != null && Ui.Find<UploadWaiting>(window) == null);
+                }
+                Assert.Equal(0f, unscoredPaper.Integrity);
+                Assert.True(Ui.Find<ExamScore>(window).Visible);
+
+                // A paper that cannot be downloaded leaves its message up and starts no countdown.
+                mockExamWaiting.LoadPaper("paper-missing");
+                Ui.Pump(() => Ui.Find<Label>(mockExamWaiting, "lb_wait").Text == "加载试卷失败");
+                Ui.Wait(1500);
+                Assert.False(((Timer)Ui.Field(mockExamWaiting, "timerCount")).Enabled);
             }
         }
 

@@ -183,7 +183,9 @@ namespace MockExamClient.Modules.Controls
         private void pb_deviceok_Click(object sender, EventArgs e)
         {
             // Recording and playback are stopped before leaving, so no audio keeps running into
-            // the exam. The control must be hosted in a MainForm.
+            // the exam, and the recording countdown stops with them. The control must be hosted in
+            // a MainForm.
+            timer.Stop();
             funcBar.StopRecording();
             funcBar.StopPlaying();
             var mainForm = ParentForm as MainForm;
@@ -193,6 +195,7 @@ namespace MockExamClient.Modules.Controls
 
         public void StopAction()
         {
+            timer.Stop();
             funcBar.StopPlaying();
             funcBar.StopRecording();
         }

@@ -69,8 +69,11 @@ namespace MockExamClient.Modules.Controls
             {
                 using (MemoryStream memoryStream
                     = new MemoryStream(CommonService.Student.Picture))
+                using (Image streamImage = Image.FromStream(memoryStream))
                 {
-                    Image newImage = Image.FromStream(memoryStream);
+                    // An image read from a stream needs that stream for its whole life, so the
+                    // control gets a copy that does not.
+                    Image newImage = new Bitmap(streamImage);
                     pb_img.BackgroundImage = newImage;
                 }
             }
@@ -205,10 +208,12 @@ namespace MockExamClient.Modules.Controls
             }
             catch (Exception ex)
             {
+                // The message stays on screen and no countdown starts without a paper.
                 this.lb_wait.Text = "加载试卷失败";
                 ErrorLog.LogInfo("加载试卷失败", ex);
+                return;
             }
-            // From here the countdown starts whether or not the paper loaded.
+            // From here the countdown starts, the paper having loaded.
             lb_wait.Visible = false;
             timer.Stop();
             string audioFile = Application.StartupPath + "/Resources/nineCd.mp3";

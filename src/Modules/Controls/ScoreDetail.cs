@@ -252,13 +252,14 @@ namespace MockExamClient.Modules.Controls
             // The Graphics belongs to the paint event and stays alive for the transparent labels
             // painted after this, so it is not disposed here.
             Graphics g = e.Graphics;
+            using (SolidBrush brush = new SolidBrush(this._alternatelyColor))
             {
                 // Rows are numbered from 1, and odd rows are filled. Row i covers y from (i - 1) *
                 // LineHeight. With 25 px rows, row 3 spans 50 to 75.
                 for (int i = 1; i <= _lineNumber; i++)
                 {
                     if(i % 2 != 0)
-                        g.FillRectangle(new SolidBrush(this._alternatelyColor), 0, (i -1) * this._lineHeight, e.ClipRectangle.Width, _lineHeight);
+                        g.FillRectangle(brush, 0, (i -1) * this._lineHeight, e.ClipRectangle.Width, _lineHeight);
                 }
             }
         }
@@ -333,6 +334,9 @@ namespace MockExamClient.Modules.Controls
         {
             if (listCore == null || listCore.Count == 0)
                 return;
+            // Rows of an earlier call are hidden first, so only this call's rows show.
+            setControlState(false);
+            listAudioControl.ForEach(pb => pb.Visible = false);
             for (int i = 0; i < listCore.Count; i++)
             {
                 // listLabel holds a title and a score for each row, in that order. Row i's score
@@ -348,10 +352,11 @@ namespace MockExamClient.Modules.Controls
                 }
                 else
                 {
+                    lb_t.ForeColor = _textColor;
                     lb_t.Text = listCore[i].ToString() + "分";
                 }
-                // Rows were hidden in the constructor. Only rows that have a score become visible,
-                // so rows past listCore.Count stay hidden.
+                // Only rows that have a score become visible, so rows past listCore.Count stay
+                // hidden.
                 lb_t.Visible = true;
                 listLabel[i * 2].Visible = true;
                 listAudioControl[i].Visible = true;

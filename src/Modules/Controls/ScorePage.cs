@@ -125,7 +125,9 @@ namespace MockExamClient.Modules.Controls
             {
                 Graphics paramGraphics = e.Graphics;
                 System.Drawing.Rectangle rectangle = e.ClipRectangle;
-                Bitmap memoryImage = new Bitmap(rectangle.Width, e.ClipRectangle.Height);
+                // The pieces are placed in client coordinates, so the composite covers the whole
+                // client area and the paint clip keeps what is drawn to the invalidated part.
+                Bitmap memoryImage = new Bitmap(this.ClientSize.Width, this.ClientSize.Height);
                 using (Graphics g = Graphics.FromImage(memoryImage))
                 {
                     TextureBrush tBrush = null;
@@ -172,6 +174,7 @@ namespace MockExamClient.Modules.Controls
                         // meet at matching pixels instead of a visible seam.
                         tBrush.WrapMode = System.Drawing.Drawing2D.WrapMode.TileFlipX;
                         g_temp.FillRectangle(tBrush, rectSrc);
+                        tBrush.Dispose();
                     }
                     g.DrawImage(centerTopImage, new Point(px, py));
                     #endregion
@@ -203,6 +206,7 @@ namespace MockExamClient.Modules.Controls
                         // copies join without a seam.
                         tBrush.WrapMode = System.Drawing.Drawing2D.WrapMode.TileFlipY;
                         g_temp.FillRectangle(tBrush, rectSrc);
+                        tBrush.Dispose();
                     }
                     g.DrawImage(middleLeftImage, new Point(px, py));
                     #endregion
@@ -220,6 +224,7 @@ namespace MockExamClient.Modules.Controls
                         tBrush = new TextureBrush(_middleRightImage, rectDst);
                         tBrush.WrapMode = System.Drawing.Drawing2D.WrapMode.TileFlipY;
                         g_temp.FillRectangle(tBrush, rectSrc);
+                        tBrush.Dispose();
                     }
                     g.DrawImage(middleRightImage, new Point(px, py));
                     #endregion

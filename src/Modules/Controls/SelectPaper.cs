@@ -56,8 +56,8 @@ namespace MockExamClient.Modules.Controls
         private void setLoadingPosition()
         {
             // Centres the spinner in the body panel: for 500 x 300 and a 32 x 32 image, this gives
-            // (234, 134).
-            pbWaiting.Location = new Point((panel_body.Width - pbWaiting.Width) / 2, (panel_body.Height - pbWaiting.Height) / 2);
+            // (234, 134). The flow layout places children by their margins, inside its padding.
+            pbWaiting.Margin = new Padding((panel_body.Width - pbWaiting.Width) / 2 - panel_body.Padding.Left, (panel_body.Height - pbWaiting.Height) / 2 - panel_body.Padding.Top, 0, 0);
         }
         PictureBox pbWaiting;
         private bool loadCompleted;
@@ -67,7 +67,14 @@ namespace MockExamClient.Modules.Controls
             try
             {
                 // Clearing also removes the spinner, so a later load has to add it again through
-                // showLoading.
+                // showLoading. The paper rows of an earlier load are released first.
+                for (int i = panel_body.Controls.Count - 1; i >= 0; i--)
+                {
+                    if (panel_body.Controls[i] is PaperItem)
+                    {
+                        panel_body.Controls[i].Dispose();
+                    }
+                }
                 panel_body.Controls.Clear();
 
                 for (int i = 0; i < e.Result.Length; i++)
@@ -83,7 +90,11 @@ namespace MockExamClient.Modules.Controls
                     panel_body.Controls.Add(item);
                 }
             }
-            catch { }
+            catch
+            {
+                // The list stays empty, so the failure is said in its place.
+                panel_body.Controls.Add(new Label { Text = "加载试卷失败", AutoSize = true });
+            }
         }
 
         private void item_OnSelected(object obj)
@@ -130,6 +141,8 @@ namespace MockExamClient.Modules.Controls
         {
             if (systemManageService != null)
             {
+                // A request still pending on the old proxy must not refill the list later.
+                systemManageService.GetContentListCompleted -= GetContentListCompleted;
                 systemManageService.Dispose();
             }
 

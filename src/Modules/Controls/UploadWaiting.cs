@@ -71,20 +71,28 @@ namespace MockExamClient.Modules.Controls
 
         /// <summary>
         /// saveMockExamInfo is the only caller of this save. The paper score view opens when it
-        /// completes, whatever the outcome.
+        /// completes, after a failed save has been reported.
         /// </summary>
         void uc_uploadWait_Training_SaveResultCompleted(object sender, Training_SaveResultCompletedEventArgs e)
         {
+            if (e.Error != null || !e.Result)
+            {
+                MessageBox.Show("保存成绩失败。", "提示：", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             showPaperScoreResultForm();
         }
 
         /// <summary>
         /// Base and special training both save through BatchAddMsTrainingScore, so the completion
-        /// picks the view by ExamType. e.Error is not read, and the view opens after any
-        /// completion.
+        /// picks the view by ExamType. The view opens after any completion, after a failed save
+        /// has been reported.
         /// </summary>
         void batchAddMsTrainingScoreCompleted(object sender, BatchAddMsTrainingScoreCompletedEventArgs e)
         {
+            if (e.Error != null || !e.Result)
+            {
+                MessageBox.Show("保存成绩失败。", "提示：", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             if (this.ExamType == ExamType.BaseTrain)
             {
                 showQuestionScoreResultInner(scoreResult);
@@ -112,7 +120,7 @@ namespace MockExamClient.Modules.Controls
             }
 
             // The constructor's 1000 ms is overwritten with 3000 ms, the polling period. Reset
-            // disposes the timer and nulls the field, and it is created again only here.
+            // disposes the timer and nulls the field, and Start creates it again.
             this.getScoreTimer = new System.Timers.Timer(1000);
             this.getScoreTimer.Interval = 3000;
             this.getScoreTimer.Elapsed += new System.Timers.ElapsedEventHandler(getScoreTimer_Tick);
@@ -202,6 +210,11 @@ namespace MockExamClient.Modules.Controls
             {
                 MethodInvoker method = new MethodInvoker(() =>
                 {
+                    // Bars of an earlier round are released before the new set is added.
+                    while (pl_container.Controls.Count > 0)
+                    {
+                        pl_container.Controls[0].Dispose();
+                    }
                     int totalHeight = 0;
                     string theCoreType = "";
                     int count = 0;
@@ -731,12 +744,22 @@ namespace MockExamClient.Modules.Controls
             // only questions that had at least one value. Example: question 1 has integrity 80 and
             // 90, giving 85, and question 2 has a single 70. The paper gets (85 + 70) / 2 = 77.5,
             // whereas averaging the three items would give 80.
-            paperScore.Integrity = (float)Math.Round(paperScore.Integrity
-                / integrityCount, 1);
-            paperScore.Pronunciation = (float)Math.Round(paperScore.Pronunciation
-                / pronunciationCount, 1);
-            paperScore.Fluency = (float)Math.Round(paperScore.Fluency
-                / fluencyCount, 1);
+            // A dimension that no question reported stays at zero.
+            if (integrityCount > 0)
+            {
+                paperScore.Integrity = (float)Math.Round(paperScore.Integrity
+                    / integrityCount, 1);
+            }
+            if (pronunciationCount > 0)
+            {
+                paperScore.Pronunciation = (float)Math.Round(paperScore.Pronunciation
+                    / pronunciationCount, 1);
+            }
+            if (fluencyCount > 0)
+            {
+                paperScore.Fluency = (float)Math.Round(paperScore.Fluency
+                    / fluencyCount, 1);
+            }
 
             saveScoreResult();            
         }
@@ -1351,6 +1374,15 @@ namespace MockExamClient.Modules.Controls
             questionManageService.BatchAddMsTrainingScoreCompleted += new BatchAddMsTrainingScoreCompletedEventHandler(batchAddMsTrainingScoreCompleted);
 
             this.scoreResult = new ScoreResult();
+            // A Reset before this left replies ignored and the poll timer gone; a new round waits
+            // for replies again and polls with a new timer.
+            noWait = false;
+            getScoreComplete = false;
+            if (getScoreTimer == null)
+            {
+                this.getScoreTimer = new System.Timers.Timer(3000);
+                this.getScoreTimer.Elapsed += new System.Timers.ElapsedEventHandler(getScoreTimer_Tick);
+            }
             // Scoring starts before the finish log is written, and the log call does not wait for
             // scores.
             getScore();
