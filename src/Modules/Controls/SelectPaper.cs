@@ -67,10 +67,10 @@ namespace MockExamClient.Modules.Controls
             try
             {
                 // Clearing also removes the spinner, so a later load has to add it again through
-                // showLoading. The paper rows of an earlier load are released first.
+                // showLoading. Everything else of an earlier load is released first.
                 for (int i = panel_body.Controls.Count - 1; i >= 0; i--)
                 {
-                    if (panel_body.Controls[i] is PaperItem)
+                    if (panel_body.Controls[i] != pbWaiting)
                     {
                         panel_body.Controls[i].Dispose();
                     }
