@@ -67,7 +67,7 @@ namespace MockExamClient
             // Blocks until the login form sets the event passed to it; the main form opens only
             // after that, and only if a login succeeded.
             WaitHandle.WaitAll(mre);
-            if (flag == true)
+            if (loginSucceeded == true)
             {
 
                 MainForm mainform = new MainForm();
@@ -110,11 +110,11 @@ namespace MockExamClient
         /// </summary>
         static ManualResetEvent welcomeLoaded = new ManualResetEvent(false);
 
-        static bool flag = false;
+        static bool loginSucceeded = false;
         static void loginForm_OnLogined(Student _student)
         {
             // Set on the login thread and read by Main only after the wait.
-            flag = true;//标志登录成功
+            loginSucceeded = true;//标志登录成功
             CommonService.Student = _student;//记录登录的学生
         }
     }

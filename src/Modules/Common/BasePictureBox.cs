@@ -44,20 +44,20 @@ namespace MockExamClient.Modules.Common
                 if (ParentBackImage != null && deltaHeight < ParentBackImage.Height)
                 {
                     g.Clear(Color.FromArgb(255,255,255));
-                    Rectangle srcRect, destRect;
+                    Rectangle destRect, srcRect;
                     TextureBrush tBrush = null;
                     Bitmap resizedimage = new Bitmap(this.Width, this.Height);
                     using (Graphics gp = Graphics.FromImage(resizedimage))
                     {
-                        srcRect = new Rectangle(0, 0, this.Width, this.Height);
+                        destRect = new Rectangle(0, 0, this.Width, this.Height);
                         // Source region of the parent image starts at the root offset, e.g. offset
                         // 40 on a 600-high image takes rows 40 to 599.
-                        destRect = new Rectangle(0, deltaHeight, this.ParentBackImage.Width, this.ParentBackImage.Height - deltaHeight);
-                        tBrush = new TextureBrush(this.ParentBackImage, destRect);
+                        srcRect = new Rectangle(0, deltaHeight, this.ParentBackImage.Width, this.ParentBackImage.Height - deltaHeight);
+                        tBrush = new TextureBrush(this.ParentBackImage, srcRect);
                         // TileFlipX mirrors the texture when the box is wider than the region
                         // instead of leaving gaps.
                         tBrush.WrapMode = System.Drawing.Drawing2D.WrapMode.TileFlipX;
-                        gp.FillRectangle(tBrush, srcRect);
+                        gp.FillRectangle(tBrush, destRect);
 
                     }
 

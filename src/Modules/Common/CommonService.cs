@@ -432,31 +432,31 @@ namespace MockExamClient.Modules.Common
                 doc.AppendChild(xmldecl);
 
                 //创建Configuration根节点
-                XmlElement _xmlGM = doc.CreateElement("configuration");
+                XmlElement configurationElement = doc.CreateElement("configuration");
 
                 //创建控件属性节点
-                XmlElement _xmlGMCXSX = doc.CreateElement("appSettings");
+                XmlElement appSettingsElement = doc.CreateElement("appSettings");
 
                 //创建记录私密模式的节点元素
-                XmlElement _xmlGMCXSXIsRP = doc.CreateElement("add");
-                _xmlGMCXSXIsRP.SetAttribute("key", "IsRP");//记录配置项名称
-                _xmlGMCXSXIsRP.SetAttribute("value", "0");//记录配置项值
-                _xmlGMCXSX.AppendChild(_xmlGMCXSXIsRP);
+                XmlElement isRPElement = doc.CreateElement("add");
+                isRPElement.SetAttribute("key", "IsRP");//记录配置项名称
+                isRPElement.SetAttribute("value", "0");//记录配置项值
+                appSettingsElement.AppendChild(isRPElement);
 
                 //创建记录用户名的节点元素
-                XmlElement _xmlGMCXSXUID = doc.CreateElement("add");
-                _xmlGMCXSXUID.SetAttribute("key", "UID");//记录配置项名称
-                _xmlGMCXSXUID.SetAttribute("value", "");//记录配置项值
-                _xmlGMCXSX.AppendChild(_xmlGMCXSXUID);
+                XmlElement uidElement = doc.CreateElement("add");
+                uidElement.SetAttribute("key", "UID");//记录配置项名称
+                uidElement.SetAttribute("value", "");//记录配置项值
+                appSettingsElement.AppendChild(uidElement);
 
                 //创建记录密码的节点元素
-                XmlElement _xmlGMCXSXPWD = doc.CreateElement("add");
-                _xmlGMCXSXPWD.SetAttribute("key", "PWD");//记录配置项名称
-                _xmlGMCXSXPWD.SetAttribute("value", "");//记录配置项值
-                _xmlGMCXSX.AppendChild(_xmlGMCXSXPWD);
+                XmlElement pwdElement = doc.CreateElement("add");
+                pwdElement.SetAttribute("key", "PWD");//记录配置项名称
+                pwdElement.SetAttribute("value", "");//记录配置项值
+                appSettingsElement.AppendChild(pwdElement);
 
-                _xmlGM.AppendChild(_xmlGMCXSX);
-                doc.AppendChild(_xmlGM);
+                configurationElement.AppendChild(appSettingsElement);
+                doc.AppendChild(configurationElement);
 
                 doc.Save(ConfigFileName);
             }
@@ -521,10 +521,10 @@ namespace MockExamClient.Modules.Common
                     xElem.SetAttribute("value", appValue);
                 else
                 {
-                    XmlElement _xmlGMCXSXIsRP = xmlDoc.CreateElement("add");
-                    _xmlGMCXSXIsRP.SetAttribute("key", appKey);//记录配置项名称
-                    _xmlGMCXSXIsRP.SetAttribute("value", appValue);//记录配置项值
-                    xNode.AppendChild(_xmlGMCXSXIsRP);
+                    XmlElement addElement = xmlDoc.CreateElement("add");
+                    addElement.SetAttribute("key", appKey);//记录配置项名称
+                    addElement.SetAttribute("value", appValue);//记录配置项值
+                    xNode.AppendChild(addElement);
                 }
                 xmlDoc.Save(ConfigFileName);
             }

@@ -39,10 +39,10 @@ namespace MockExamClient.Modules.Common
         }
         public static int GetTimerInterval(int second)
         {
-            int durationSecond = SecondToMillisecond(second);
+            int durationMillisecond = SecondToMillisecond(second);
             // Zero seconds gives 1 ms, because a Timer interval must be greater than zero.
-            durationSecond = durationSecond == 0 ? 1 : durationSecond;
-            return durationSecond;
+            durationMillisecond = durationMillisecond == 0 ? 1 : durationMillisecond;
+            return durationMillisecond;
         }
         #endregion
     }

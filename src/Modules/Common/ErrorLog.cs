@@ -60,8 +60,8 @@ namespace MockExamClient.Modules.Common
 			//文件名
             string FileDate = DateTime.Now.ToString("yyyyMMdd", DateTimeFormatInfo.InvariantInfo);
 			//文件路径
-            string sdf = LogPath + @"\info_" + FileDate + ".log";
-            using (FileStream fs = new FileStream(sdf, FileMode.Append, FileAccess.Write))
+            string FilePath = LogPath + @"\info_" + FileDate + ".log";
+            using (FileStream fs = new FileStream(FilePath, FileMode.Append, FileAccess.Write))
             {
                 using (StreamWriter writer = new StreamWriter(fs, Encoding.Default))
                 {

@@ -214,8 +214,8 @@ namespace MockExamClient.Modules.Common
             // The record painter shows by default. Both painters occupy the same rectangle, and
             // SelectWavePainter switches between them.
             waveRecordPainter.Visible = true;
-            wavePlayPainter.OnSetPaused += new SetPaused(waveformPainter1_OnSetPaused);
-            wavePlayPainter.OnSetProgress += new SetProgress(waveformPainter1_OnSetProgress);
+            wavePlayPainter.OnSetPaused += new SetPaused(wavePlayPainter_OnSetPaused);
+            wavePlayPainter.OnSetProgress += new SetProgress(wavePlayPainter_OnSetProgress);
             waveRecordPainter.OnSoundTestPassed += new AudioLibrary.Gui.SoundTestPassed(waveRecordPainter_OnSoundTestPassed);
 
             this.loadVolume();
@@ -250,7 +250,7 @@ namespace MockExamClient.Modules.Common
         /// <summary>
         /// 波形图暂停音频播放
         /// </summary>
-        private void waveformPainter1_OnSetPaused()
+        private void wavePlayPainter_OnSetPaused()
         {
             this.pausePlaying();
         }
@@ -259,7 +259,7 @@ namespace MockExamClient.Modules.Common
         /// 波形图进度控制音频播放
         /// </summary>
         /// <param name="currentTime"></param>
-        private void waveformPainter1_OnSetProgress(double currentTime)
+        private void wavePlayPainter_OnSetProgress(double currentTime)
         {
             if (this.fileWaveStream != null)
             {

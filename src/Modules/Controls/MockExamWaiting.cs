@@ -31,7 +31,7 @@ namespace MockExamClient.Modules.Controls
         private string waitInfo = "等待考试开始";
         private int pointCounter = 0;
 
-        private MSQBService.MSQBService msqbServicee = null;
+        private MSQBService.MSQBService msqbService = null;
         private SystemManageService.SystemManageService systemManageService = null;
         private QuestionManageService.QuestionManageService questionManageService = null;
           
@@ -50,10 +50,10 @@ namespace MockExamClient.Modules.Controls
             timerCount = new System.Windows.Forms.Timer();
             timerCount.Interval = 1000;
             timerCount.Tick += new EventHandler(timerCount_Tick);
-            msqbServicee = CommonService.GetMSQBService();
+            msqbService = CommonService.GetMSQBService();
             systemManageService = CommonService.GetSystemManageService();
             questionManageService = CommonService.GetQuestionManageService();
-            msqbServicee.QueryPaperForObjectCompleted += new MockExamClient.MSQBService.QueryPaperForObjectCompletedEventHandler(uc_waitingStart_QueryPaperForObjectCompleted);
+            msqbService.QueryPaperForObjectCompleted += new MockExamClient.MSQBService.QueryPaperForObjectCompletedEventHandler(uc_waitingStart_QueryPaperForObjectCompleted);
         }
 
         /// <summary>
@@ -237,15 +237,15 @@ namespace MockExamClient.Modules.Controls
             {
                 systemManageService.Dispose();
             }
-            if (msqbServicee != null)
+            if (msqbService != null)
             {
-                msqbServicee.Dispose();
+                msqbService.Dispose();
             }
 
-            msqbServicee = CommonService.GetMSQBService();
+            msqbService = CommonService.GetMSQBService();
             systemManageService = CommonService.GetSystemManageService();
             questionManageService = CommonService.GetQuestionManageService();
-            msqbServicee.QueryPaperForObjectCompleted += new MockExamClient.MSQBService.QueryPaperForObjectCompletedEventHandler(uc_waitingStart_QueryPaperForObjectCompleted);
+            msqbService.QueryPaperForObjectCompleted += new MockExamClient.MSQBService.QueryPaperForObjectCompletedEventHandler(uc_waitingStart_QueryPaperForObjectCompleted);
             
 
             this.paperId = paperId;
@@ -269,7 +269,7 @@ namespace MockExamClient.Modules.Controls
                 waitInfo = "正在下载试卷，请稍候";  
                 // The proxy raises QueryPaperForObjectCompleted on the thread that started the
                 // call, so the handler may touch controls directly.
-                msqbServicee.QueryPaperForObjectAsync(paperId, QuestionData.Common.StringUtil.AutoEncrypt());
+                msqbService.QueryPaperForObjectAsync(paperId, QuestionData.Common.StringUtil.AutoEncrypt());
                 
                 
             }

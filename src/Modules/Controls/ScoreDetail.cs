@@ -196,7 +196,7 @@ namespace MockExamClient.Modules.Controls
                 listPlayStatus.Add(false);
             }
             #endregion
-            this.ResetConrtolPosition();
+            this.ResetControlPosition();
             InitializeComponent();
         }
         #region 图片的鼠标按下和弹起替换图片事件
@@ -272,7 +272,7 @@ namespace MockExamClient.Modules.Controls
             // Setting Height in the constructor raises a resize before the labels exist. This
             // check skips layout until they are created.
             if(lb01 != null)
-                this.ResetConrtolPosition();
+                this.ResetControlPosition();
         }
         #endregion
 
@@ -281,7 +281,7 @@ namespace MockExamClient.Modules.Controls
         /// The first row's title and score are centred horizontally with 32 px held back for the
         /// button. The title is centred vertically inside the first line.
         /// </summary>
-        private void ResetConrtolPosition()
+        private void ResetControlPosition()
         {
             //第一个
             lb01.Location = new Point((this.ClientRectangle.Width - lb01.Width - lb01_s.Width - 32) / 2, (_lineHeight - lb01.Height) / 2);
@@ -330,22 +330,22 @@ namespace MockExamClient.Modules.Controls
         /// <summary>
         /// 设置参数
         /// </summary>
-        public void setParams(List<float> listCore)
+        public void setParams(List<float> listScore)
         {
-            if (listCore == null || listCore.Count == 0)
+            if (listScore == null || listScore.Count == 0)
                 return;
             // Rows of an earlier call are hidden first, so only this call's rows show.
             setControlState(false);
             listAudioControl.ForEach(pb => pb.Visible = false);
-            for (int i = 0; i < listCore.Count; i++)
+            for (int i = 0; i < listScore.Count; i++)
             {
                 // listLabel holds a title and a score for each row, in that order. Row i's score
-                // is at i * 2 + 1 and its title at i * 2. With five rows, listCore must hold at
+                // is at i * 2 + 1 and its title at i * 2. With five rows, listScore must hold at
                 // most five entries.
                 Label lb_t = listLabel[i * 2 + 1];
                 // A negative score counts as invalid and is shown in red as 异常 instead of as a
                 // number.
-                if (listCore[i] < 0)
+                if (listScore[i] < 0)
                 {
                     lb_t.ForeColor = Color.Red;
                     lb_t.Text = "异常";
@@ -353,9 +353,9 @@ namespace MockExamClient.Modules.Controls
                 else
                 {
                     lb_t.ForeColor = _textColor;
-                    lb_t.Text = listCore[i].ToString() + "分";
+                    lb_t.Text = listScore[i].ToString() + "分";
                 }
-                // Only rows that have a score become visible, so rows past listCore.Count stay
+                // Only rows that have a score become visible, so rows past listScore.Count stay
                 // hidden.
                 lb_t.Visible = true;
                 listLabel[i * 2].Visible = true;
