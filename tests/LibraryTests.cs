@@ -10,7 +10,7 @@ using Xunit;
 namespace MockExamClient.Tests
 {
     /// <summary>
-    /// The first commit's public library calls: the Mdl_* readers and writers by family,
+    /// The client's public library calls: the Mdl_* readers and writers by family,
     /// ScoreHelper, CommonTextBox's checks and CommonUtil.
     /// </summary>
     public class LibraryTests

@@ -442,7 +442,7 @@ namespace MockExamClient.Modules.Common
                     float temp = float.Parse(this.Text);
 
                     //解决浮点数要保留2位小数的要求
-                    temp = (float)Math.Round((double)temp, 2);
+                    temp = (float)Math.Round(temp, 2);
 
                     if (CheckValueRange)
                     {

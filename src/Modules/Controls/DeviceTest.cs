@@ -167,18 +167,15 @@ namespace MockExamClient.Modules.Controls
         }
         private void pb_deviceok_MouseEnter(object sender, EventArgs e)
         {
-            var image = Resources.deviceok;
-            ((PictureBox)sender).Image = (Image)CommonUtil.GetPartOfImage((Bitmap)image, 160, 46, 160, 0);
+            ((PictureBox)sender).Image = CommonUtil.GetPartOfImage(Resources.deviceok, 160, 46, 160, 0);
         }
         private void pb_deviceok_MouseLeave(object sender, EventArgs e)
         {
-            var image = Resources.deviceok;
-            ((PictureBox)sender).Image = (Image)CommonUtil.GetPartOfImage((Bitmap)image, 160, 46, 0, 0);
+            ((PictureBox)sender).Image = CommonUtil.GetPartOfImage(Resources.deviceok, 160, 46, 0, 0);
         }
         private void pb_deviceok_MouseDown(object sender, MouseEventArgs e)
         {
-            var image = Resources.deviceok;
-            ((PictureBox)sender).Image = (Image)CommonUtil.GetPartOfImage((Bitmap)image, 160, 46, 160, 0);
+            ((PictureBox)sender).Image = CommonUtil.GetPartOfImage(Resources.deviceok, 160, 46, 160, 0);
         }
         private void pb_deviceok_Click(object sender, EventArgs e)
         {

@@ -16,7 +16,7 @@ namespace MockExamClient.Modules.Controls
         private Image _middleLeftImage;
         private Image _middleRightImage;
         private Image _leftBottomImage;
-        private Image _centerButtomImage;
+        private Image _centerBottomImage;
         private Image _rightBottomImage;
         private System.ComponentModel.IContainer components;
 
@@ -48,7 +48,7 @@ namespace MockExamClient.Modules.Controls
             _middleLeftImage = MockExamClient.Properties.Resources.score_middle_left;
             _middleRightImage = MockExamClient.Properties.Resources.score_middle_right;
             _leftBottomImage = MockExamClient.Properties.Resources.score_left_bottom;
-            _centerButtomImage = MockExamClient.Properties.Resources.score_center_bottom;
+            _centerBottomImage = MockExamClient.Properties.Resources.score_center_bottom;
             _rightBottomImage = MockExamClient.Properties.Resources.score_right_bottom;
 
             // The eight border images are freed from the Disposed event, which fires after the
@@ -101,10 +101,10 @@ namespace MockExamClient.Modules.Controls
                 _leftBottomImage = null;
             }
 
-            if (_centerButtomImage != null)
+            if (_centerBottomImage != null)
             {
-                _centerButtomImage.Dispose();
-                _centerButtomImage = null;
+                _centerBottomImage.Dispose();
+                _centerBottomImage = null;
             }
 
             if (_rightBottomImage != null)
@@ -123,8 +123,6 @@ namespace MockExamClient.Modules.Controls
         {
             try
             {
-                Graphics paramGraphics = e.Graphics;
-                System.Drawing.Rectangle rectangle = e.ClipRectangle;
                 // The pieces are placed in client coordinates, so the composite covers the whole
                 // client area and the paint clip keeps what is drawn to the invalidated part.
                 Bitmap memoryImage = new Bitmap(this.ClientSize.Width, this.ClientSize.Height);
@@ -140,7 +138,7 @@ namespace MockExamClient.Modules.Controls
 
                     // The top and bottom bars span what the two top corners leave. With a client
                     // width of 300 and corners 20 wide, the bar is 300 - 20 - 20 = 260 pixels.
-                    int centerWidh = this.ClientSize.Width - leftTopWidth - rightTopWidth;
+                    int centerWidth = this.ClientSize.Width - leftTopWidth - rightTopWidth;
 
                     #region 左上角
                     // Side strips fill the height between the top-left and bottom-left corners.
@@ -150,11 +148,9 @@ namespace MockExamClient.Modules.Controls
                     int middleBarHeight = this.ClientSize.Height - _leftTopImage.Height - _leftBottomImage.Height;
                     int px = 0;
                     int py = 0;
-                    Rectangle rectSrc = new Rectangle(px, py, _leftTopImage.Width, _leftTopImage.Height);
-                    Rectangle rectDst = new Rectangle(0, 0, _leftTopImage.Width, _leftTopImage.Height);
-                    // In this DrawImage overload the first rectangle is the destination and the
-                    // second is the source. Here rectSrc carries the on-screen position.
-                    g.DrawImage(_leftTopImage, rectSrc, rectDst, GraphicsUnit.Pixel);
+                    Rectangle rectDst = new Rectangle(px, py, _leftTopImage.Width, _leftTopImage.Height);
+                    Rectangle rectSrc = new Rectangle(0, 0, _leftTopImage.Width, _leftTopImage.Height);
+                    g.DrawImage(_leftTopImage, rectDst, rectSrc, GraphicsUnit.Pixel);
 
                     #endregion
 
@@ -164,16 +160,16 @@ namespace MockExamClient.Modules.Controls
                     // Each tiled edge is first filled into its own bitmap at origin 0,0, so the
                     // brush's tiles start at the edge's left or top end rather than at the control
                     // origin.
-                    Bitmap centerTopImage = new Bitmap(centerWidh, _centerTopImage.Height);
+                    Bitmap centerTopImage = new Bitmap(centerWidth, _centerTopImage.Height);
                     using (Graphics g_temp = Graphics.FromImage(centerTopImage))
                     {
-                        rectSrc = new Rectangle(0, 0, centerWidh, _centerTopImage.Height);
-                        rectDst = new Rectangle(0, 0, _centerTopImage.Width, _centerTopImage.Height);
-                        tBrush = new TextureBrush(_centerTopImage, rectDst);
+                        rectDst = new Rectangle(0, 0, centerWidth, _centerTopImage.Height);
+                        rectSrc = new Rectangle(0, 0, _centerTopImage.Width, _centerTopImage.Height);
+                        tBrush = new TextureBrush(_centerTopImage, rectSrc);
                         // TileFlipX mirrors every other tile horizontally, so neighbouring copies
                         // meet at matching pixels instead of a visible seam.
                         tBrush.WrapMode = System.Drawing.Drawing2D.WrapMode.TileFlipX;
-                        g_temp.FillRectangle(tBrush, rectSrc);
+                        g_temp.FillRectangle(tBrush, rectDst);
                         tBrush.Dispose();
                     }
                     g.DrawImage(centerTopImage, new Point(px, py));
@@ -183,9 +179,9 @@ namespace MockExamClient.Modules.Controls
                     // The right corner is placed so it ends one pixel short of the right client
                     // edge.
                     px = this.ClientSize.Width - _rightTopImage.Width - 1;
-                    rectSrc = new Rectangle(px, py, _rightTopImage.Width, _rightTopImage.Height);
-                    rectDst = new Rectangle(0, 0, _rightTopImage.Width, _rightTopImage.Height);
-                    g.DrawImage(_rightTopImage, rectSrc, rectDst, GraphicsUnit.Pixel);
+                    rectDst = new Rectangle(px, py, _rightTopImage.Width, _rightTopImage.Height);
+                    rectSrc = new Rectangle(0, 0, _rightTopImage.Width, _rightTopImage.Height);
+                    g.DrawImage(_rightTopImage, rectDst, rectSrc, GraphicsUnit.Pixel);
                     #endregion
                     
 
@@ -199,13 +195,13 @@ namespace MockExamClient.Modules.Controls
                     Bitmap middleLeftImage = new Bitmap(_middleLeftImage.Width, middleBarHeight);
                     using (Graphics g_temp = Graphics.FromImage(middleLeftImage))
                     {
-                        rectSrc = new Rectangle(0, 0, _middleLeftImage.Width, middleBarHeight); 
-                        rectDst = new Rectangle(0, 0, _middleLeftImage.Width, _middleLeftImage.Height);
-                        tBrush = new TextureBrush(_middleLeftImage, rectDst);
+                        rectDst = new Rectangle(0, 0, _middleLeftImage.Width, middleBarHeight); 
+                        rectSrc = new Rectangle(0, 0, _middleLeftImage.Width, _middleLeftImage.Height);
+                        tBrush = new TextureBrush(_middleLeftImage, rectSrc);
                         // TileFlipY mirrors every other tile vertically, so the side strip's
                         // copies join without a seam.
                         tBrush.WrapMode = System.Drawing.Drawing2D.WrapMode.TileFlipY;
-                        g_temp.FillRectangle(tBrush, rectSrc);
+                        g_temp.FillRectangle(tBrush, rectDst);
                         tBrush.Dispose();
                     }
                     g.DrawImage(middleLeftImage, new Point(px, py));
@@ -219,11 +215,11 @@ namespace MockExamClient.Modules.Controls
                     Bitmap middleRightImage = new Bitmap(_middleRightImage.Width, middleBarHeight);
                     using (Graphics g_temp = Graphics.FromImage(middleRightImage))
                     {
-                        rectSrc = new Rectangle(0, 0, _middleRightImage.Width, middleBarHeight);
-                        rectDst = new Rectangle(0, 0, _middleRightImage.Width, _middleRightImage.Height);
-                        tBrush = new TextureBrush(_middleRightImage, rectDst);
+                        rectDst = new Rectangle(0, 0, _middleRightImage.Width, middleBarHeight);
+                        rectSrc = new Rectangle(0, 0, _middleRightImage.Width, _middleRightImage.Height);
+                        tBrush = new TextureBrush(_middleRightImage, rectSrc);
                         tBrush.WrapMode = System.Drawing.Drawing2D.WrapMode.TileFlipY;
-                        g_temp.FillRectangle(tBrush, rectSrc);
+                        g_temp.FillRectangle(tBrush, rectDst);
                         tBrush.Dispose();
                     }
                     g.DrawImage(middleRightImage, new Point(px, py));
@@ -234,40 +230,40 @@ namespace MockExamClient.Modules.Controls
                     // This bottom row y is shared by the bottom bar and the bottom-right corner
                     // drawn after it.
                     py = this.ClientSize.Height - _leftBottomImage.Height;
-                    rectSrc = new Rectangle(px, py,  _leftBottomImage.Width, _leftBottomImage.Height);
-                    rectDst = new Rectangle(0, 0,  _leftBottomImage.Width, _leftBottomImage.Height);
-                    g.DrawImage(_leftBottomImage, rectSrc, rectDst, GraphicsUnit.Pixel);
+                    rectDst = new Rectangle(px, py,  _leftBottomImage.Width, _leftBottomImage.Height);
+                    rectSrc = new Rectangle(0, 0,  _leftBottomImage.Width, _leftBottomImage.Height);
+                    g.DrawImage(_leftBottomImage, rectDst, rectSrc, GraphicsUnit.Pixel);
 
                     px = _leftBottomImage.Width;
                     #region 中部bar
-                    Bitmap centerButtomImage = new Bitmap(centerWidh, _centerButtomImage.Height);
-                    using (Graphics g_temp = Graphics.FromImage(centerButtomImage))
+                    Bitmap centerBottomImage = new Bitmap(centerWidth, _centerBottomImage.Height);
+                    using (Graphics g_temp = Graphics.FromImage(centerBottomImage))
                     {
-                        rectSrc = new Rectangle(0, 0, centerWidh, _centerButtomImage.Height);
-                        rectDst = new Rectangle(0, 0, _centerButtomImage.Width, _centerButtomImage.Height);
-                        tBrush = new TextureBrush(_centerButtomImage, rectDst);
+                        rectDst = new Rectangle(0, 0, centerWidth, _centerBottomImage.Height);
+                        rectSrc = new Rectangle(0, 0, _centerBottomImage.Width, _centerBottomImage.Height);
+                        tBrush = new TextureBrush(_centerBottomImage, rectSrc);
                         tBrush.WrapMode = System.Drawing.Drawing2D.WrapMode.TileFlipX;
-                        g_temp.FillRectangle(tBrush, rectSrc);
+                        g_temp.FillRectangle(tBrush, rectDst);
                     }
-                    g.DrawImage(centerButtomImage, new Point(px, py));
+                    g.DrawImage(centerBottomImage, new Point(px, py));
                     #endregion
 
                     #region 右下角
                     px = this.ClientSize.Width - _rightBottomImage.Width - 1;
-                    rectSrc = new Rectangle(px, py, _rightBottomImage.Width, _rightBottomImage.Height);
-                    rectDst = new Rectangle(0, 0, _rightBottomImage.Width, _rightBottomImage.Height);
-                    g.DrawImage(_rightBottomImage, rectSrc, rectDst, GraphicsUnit.Pixel);
+                    rectDst = new Rectangle(px, py, _rightBottomImage.Width, _rightBottomImage.Height);
+                    rectSrc = new Rectangle(0, 0, _rightBottomImage.Width, _rightBottomImage.Height);
+                    g.DrawImage(_rightBottomImage, rectDst, rectSrc, GraphicsUnit.Pixel);
                     #endregion
                     #endregion
 
                     // The finished off-screen composite is copied to the screen in one call.
-                    paramGraphics.DrawImage(memoryImage, 0, 0);
+                    e.Graphics.DrawImage(memoryImage, 0, 0);
 
                     tBrush.Dispose();
                     centerTopImage.Dispose();
                     middleLeftImage.Dispose();
                     middleRightImage.Dispose();
-                    centerButtomImage.Dispose();
+                    centerBottomImage.Dispose();
                 }
 
                 memoryImage.Dispose();

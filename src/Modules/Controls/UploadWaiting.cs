@@ -381,21 +381,21 @@ namespace MockExamClient.Modules.Controls
                 for (int j = 0; j < paperScore.ListQuestionScore[i].Items.Count; j++)
                 {
                     sequence++;
-                    TrainingScore examinationScore = new TrainingScore();
-                    examinationScore.TrainingId = training.Id;
-                    examinationScore.QuestionId = paperScore.ListQuestionScore[i].QuestionId;
-                    examinationScore.UnitQuestionId = string.Empty;
-                    examinationScore.Sequence = sequence;
-                    examinationScore.Score = paperScore.ListQuestionScore[i].Items[j].Total;
-                    examinationScore.Integrity = paperScore.ListQuestionScore[i].Items[j].Integrity;
-                    examinationScore.Pronunciation = paperScore.ListQuestionScore[i].Items[j].Pronunciation;
-                    examinationScore.Fluency = paperScore.ListQuestionScore[i].Items[j].Fluency;
-                    examinationScore.Description = string.IsNullOrEmpty(paperScore.ListQuestionScore[i].Items[j].ErrorInfo)
+                    TrainingScore trainingScore = new TrainingScore();
+                    trainingScore.TrainingId = training.Id;
+                    trainingScore.QuestionId = paperScore.ListQuestionScore[i].QuestionId;
+                    trainingScore.UnitQuestionId = string.Empty;
+                    trainingScore.Sequence = sequence;
+                    trainingScore.Score = paperScore.ListQuestionScore[i].Items[j].Total;
+                    trainingScore.Integrity = paperScore.ListQuestionScore[i].Items[j].Integrity;
+                    trainingScore.Pronunciation = paperScore.ListQuestionScore[i].Items[j].Pronunciation;
+                    trainingScore.Fluency = paperScore.ListQuestionScore[i].Items[j].Fluency;
+                    trainingScore.Description = string.IsNullOrEmpty(paperScore.ListQuestionScore[i].Items[j].ErrorInfo)
                         ? ""
                         : paperScore.ListQuestionScore[i].Items[j].ErrorInfo;
-                    examinationScore.AudioId = "";
-                    examinationScore.AudioUrl = paperScore.ListQuestionScore[i].Items[j].SavePath + "\\" + paperScore.ListQuestionScore[i].Items[j].RecordingFileName;
-                    list.Add(examinationScore);
+                    trainingScore.AudioId = "";
+                    trainingScore.AudioUrl = paperScore.ListQuestionScore[i].Items[j].SavePath + "\\" + paperScore.ListQuestionScore[i].Items[j].RecordingFileName;
+                    list.Add(trainingScore);
                 }
             }
 
@@ -1025,7 +1025,7 @@ namespace MockExamClient.Modules.Controls
             // rounded to a whole number. Math.Round uses banker's rounding by default. Example:
             // item totals 80 and 0 give 40. A mean of 77.5 becomes 78, and 76.5 becomes 76.
             questionScore.Total = (float)
-                Math.Round((double)(questionScore.Total / questionScore.Items.Count), 0);
+                Math.Round(questionScore.Total / questionScore.Items.Count, 0);
 
             saveScoreResult();
         }
