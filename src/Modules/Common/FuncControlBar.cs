@@ -230,15 +230,6 @@ namespace MockExamClient.Modules.Common
         {
             if (this.waveOut != null && this.fileWaveStream != null)
             {
-                if (this.waveOut.PlaybackState != PlaybackState.Stopped)
-                {
-                    var cur = this.fileWaveStream.CurrentTime;
-                }
-                else
-                {
-                    var cur = TimeSpan.Zero;
-                }
-
                 //检测是否播放结束
                 if (this.fileWaveStream.Position >= this.fileWaveStream.Length)
                 {

@@ -1273,17 +1273,17 @@ namespace MockExamClient.Modules.Controls
                 Invoke(method);
             }
 
-            int findScore = 0;
+            int pendingCount = 0;
             foreach (ScoreParameter para in listScoreParameter)
             {
                 // Any status other than Show or Error, including Upload and Scoring, counts as
                 // pending.
                 if (!para.Status.Equals(ScoreStatus.Show) && !para.Status.Equals(ScoreStatus.Error))
                 {
-                    findScore++;
+                    pendingCount++;
                 }
             }
-            if (findScore.Equals(0))
+            if (pendingCount.Equals(0))
             {
                 // Set before reading, so a connection close after this point does not start
                 // another round.
