@@ -95,9 +95,6 @@ namespace MockExamClient.QuestionTemplate.Transform
         /// <returns></returns>
         public static Hashtable XmlStringToHashtable(string xmlString)
         {
-            // This list is never used; the method returns a single table.
-            List<Hashtable> listHt = new List<Hashtable>();
-
             if (xmlString == null || xmlString == string.Empty)
             {
                 return null;

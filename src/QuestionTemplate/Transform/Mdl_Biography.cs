@@ -60,7 +60,6 @@ namespace MockExamClient.QuestionTemplate.Transform
             {
                 return string.Empty;
             }
-            StringBuilder stbResult = new StringBuilder();
 
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
@@ -86,7 +85,6 @@ namespace MockExamClient.QuestionTemplate.Transform
             {
                 return string.Empty;
             }
-            StringBuilder stbResult = new StringBuilder();
 
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;

@@ -147,7 +147,6 @@ namespace MockExamClient.QuestionTemplate.Transform
             {
                 return string.Empty;
             }
-            StringBuilder sb = new StringBuilder();
             XmlDocument doc = new XmlDocument();
             try
             {
@@ -176,7 +175,6 @@ namespace MockExamClient.QuestionTemplate.Transform
             {
                 return string.Empty;
             }
-            StringBuilder sb = new StringBuilder();
             XmlDocument doc = new XmlDocument();
             try
             {
@@ -249,7 +247,7 @@ namespace MockExamClient.QuestionTemplate.Transform
         {
             // Reverse of ListStringToXmlString, but null and empty input and parse failures return
             // null rather than an empty list.
-            List<List<string>> listStringGrop = new List<List<string>>();
+            List<List<string>> listStringGroup = new List<List<string>>();
             if (xmlString == null || xmlString == string.Empty)
             {
                 return null;
@@ -277,9 +275,9 @@ namespace MockExamClient.QuestionTemplate.Transform
                     string sentence = sNode.InnerText;
                     listStringSub.Add(sentence);
                 }
-                listStringGrop.Add(listStringSub);
+                listStringGroup.Add(listStringSub);
             }
-            return listStringGrop;
+            return listStringGroup;
         }
 
         /// <summary>

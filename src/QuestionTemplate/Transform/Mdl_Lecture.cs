@@ -142,7 +142,6 @@ namespace MockExamClient.QuestionTemplate.Transform
             {
                 return string.Empty;
             }
-            StringBuilder sb = new StringBuilder();
             XmlDocument doc = new XmlDocument();
             try
             {
@@ -167,7 +166,6 @@ namespace MockExamClient.QuestionTemplate.Transform
             {
                 return string.Empty;
             }
-            StringBuilder sb = new StringBuilder();
             XmlDocument doc = new XmlDocument();
             try
             {
@@ -235,7 +233,7 @@ namespace MockExamClient.QuestionTemplate.Transform
         public static List<List<string>> XmlStringToListString(string xmlString)
         {
             // Null and empty input and parse failures return null rather than an empty list.
-            List<List<string>> listStringGrop = new List<List<string>>();
+            List<List<string>> listStringGroup = new List<List<string>>();
             if (xmlString == null || xmlString == string.Empty)
             {
                 return null;
@@ -264,9 +262,9 @@ namespace MockExamClient.QuestionTemplate.Transform
                     string sentence = sNode.InnerText;
                     listStringSub.Add(sentence);
                 }
-                listStringGrop.Add(listStringSub);
+                listStringGroup.Add(listStringSub);
             }
-            return listStringGrop;
+            return listStringGroup;
         }
 
         /// <summary>

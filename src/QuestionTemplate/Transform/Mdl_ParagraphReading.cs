@@ -123,7 +123,6 @@ namespace MockExamClient.QuestionTemplate.Transform
             {
                 return string.Empty;
             }
-            StringBuilder sb = new StringBuilder();
             XmlDocument doc = new XmlDocument();
             try
             {
@@ -146,7 +145,6 @@ namespace MockExamClient.QuestionTemplate.Transform
             {
                 return string.Empty;
             }
-            StringBuilder sb = new StringBuilder();
             XmlDocument doc = new XmlDocument();
             try
             {
@@ -213,7 +211,7 @@ namespace MockExamClient.QuestionTemplate.Transform
         /// <returns></returns>
         public static List<List<string>> XmlStringToListString(string xmlString)
         {
-            List<List<string>> listStringGrop = new List<List<string>>();
+            List<List<string>> listStringGroup = new List<List<string>>();
             if (xmlString == null || xmlString == string.Empty)
             {
                 // Null and empty input and parse failures return null rather than an empty list.
@@ -241,9 +239,9 @@ namespace MockExamClient.QuestionTemplate.Transform
                     string sentence = sNode.InnerText;
                     listStringSub.Add(sentence);
                 }
-                listStringGrop.Add(listStringSub);
+                listStringGroup.Add(listStringSub);
             }
-            return listStringGrop;
+            return listStringGroup;
         }
 
         /// <summary>

@@ -62,7 +62,6 @@ namespace MockExamClient.QuestionTemplate.Transform
         {
             if (xmlString == null || xmlString == string.Empty) return string.Empty;
 
-            StringBuilder sb = new StringBuilder();
             XmlDocument xml = new XmlDocument();
             try
             {
@@ -89,7 +88,6 @@ namespace MockExamClient.QuestionTemplate.Transform
         {
             if (xmlString == null || xmlString == string.Empty) return string.Empty;
 
-            StringBuilder sb = new StringBuilder();
             XmlDocument xml = new XmlDocument();
             try
             {
